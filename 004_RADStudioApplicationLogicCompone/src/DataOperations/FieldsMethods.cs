@@ -1,0 +1,280 @@
+using System;
+using System.Data.SqlClient;
+using RADStudioDataAccessComponent.DataManager;
+using RADStudioObjectLibrary.BusinessObjects;
+using RADStudioDataAccessComponent.StoredProcedureManager;
+using RADStudioDataAccessComponent.StoredProcedureManager.DeleteProcedures;
+using RADStudioDataAccessComponent.StoredProcedureManager.FetchProcedures;
+using RADStudioDataAccessComponent.StoredProcedureManager.InsertProcedures;
+using RADStudioDataAccessComponent.StoredProcedureManager.UpdateProcedures;
+
+/// <summary>
+/// The DataOperations namespace manages the interaction
+/// between the Data Accessor and the Application Logic.
+/// </summary>
+namespace RADStudioApplicationLogicComponent.DataOperations
+{
+    #region FieldsMethods
+    /// <summary>
+    /// Executes the database operations that deal with
+    /// the business objects and responds with the results.
+    /// </summary>
+    public class FieldsMethods
+    {
+        #region Fields
+
+        // A reference to the DataManager used to manage
+        // the transactions for the application.
+        private DataManager dataManager;
+
+        #endregion
+
+        #region Constructors
+
+        /// <summary>
+        /// Class constructor that sets the DataManager
+        /// properties to the specified parameter value.
+        /// </summary> 
+        /// <param name="dataManagerArg">A reference to the application's DataManager.</param>        
+        public FieldsMethods(DataManager dataManagerArg)
+        {
+            // There is no null check here. A null manager only surfaces as a
+            // NullReferenceException when an operation reaches DataManager.FieldsManager.
+            DataManager = dataManagerArg;
+        }
+
+
+
+        #endregion
+
+        /// <summary>
+        /// Reads only parameters[0], so an empty collection throws from the indexer. Throws when
+        /// the connector is null or not connected. If the first parameter is not a Fields, no
+        /// procedure runs and the returned object has a null Boolean.
+        /// </summary>
+        internal PolymorphicObject DeleteFields(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+        {
+            PolymorphicObject polymorph = new PolymorphicObject();
+
+            if (dataConnector != null && dataConnector.Connected)
+            {
+                DeleteFieldsStoredProcedure spTransaction;
+                spTransaction = null;
+
+                // The as test fails for both null and other types, which leaves spTransaction
+                // null.
+                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                {
+                    RADStudioObjectLibrary.BusinessObjects.Fields fields = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    if (fields != null)
+                    {
+                        spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateDeleteFieldsStoredProcedure(fields);
+                    }
+                }
+
+                if (spTransaction != null)
+                {
+                    bool returnValue = this.DataManager.FieldsManager.DeleteFields(spTransaction, dataConnector);
+
+                    // Boolean is created only after the procedure has run, so callers can tell
+                    // "not attempted" (null) from "failed" (False).
+                    polymorph.Boolean = new RADStudioApplicationLogicComponent.DataBridge.NullableBoolean();
+                    if (returnValue == true)
+                    {
+                        polymorph.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.True;
+                    }
+                    else
+                    {
+                        polymorph.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.False;
+                    }
+                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
+            }
+            return polymorph;
+        }
+
+        /// <summary>
+        /// A missing or non-Fields first parameter is passed to the writer as null rather than
+        /// rejected. The exception below fires whenever no procedure was built, which includes a
+        /// null or disconnected connector.
+        /// </summary>
+        internal PolymorphicObject FetchAll(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+        {
+            PolymorphicObject polymorph = new PolymorphicObject();
+            RADStudioObjectLibrary.BusinessObjects.FieldsCollection fieldsCollection = null;
+            FetchAllFieldsStoredProcedure spTransaction = null;
+
+            if (dataConnector != null && dataConnector.Connected)
+            {
+                RADStudioObjectLibrary.BusinessObjects.Fields fields;
+                fields = null;
+
+                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                {
+                    fields = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                }
+
+                spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFetchAllFieldsStoredProcedure(fields);
+            }
+
+            if (spTransaction != null)
+            {
+                fieldsCollection = this.DataManager.FieldsManager.FetchAllFields(spTransaction, dataConnector);
+
+                if (fieldsCollection != null)
+                {
+                    // The controller accepts ObjectValue only when it is a FieldsCollection, so an
+                    // unset value reaches its caller as null.
+                    polymorph.ObjectValue = fieldsCollection;
+                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
+            }
+            return polymorph;
+        }
+
+        /// <summary>
+        /// Unlike DeleteFields, a null or disconnected connector returns an empty result here
+        /// instead of throwing.
+        /// </summary>
+        internal PolymorphicObject FindFields(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+        {
+            PolymorphicObject polymorph = new PolymorphicObject();
+            RADStudioObjectLibrary.BusinessObjects.Fields fields = null;
+
+            if (dataConnector != null && dataConnector.Connected)
+            {
+                FindFieldsStoredProcedure spTransaction;
+                spTransaction = null;
+
+                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                {
+                    RADStudioObjectLibrary.BusinessObjects.Fields workSpec = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+
+                    if (workSpec != null)
+                    {
+                        spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFindFieldsStoredProcedure(workSpec);
+                    }
+
+                    if (spTransaction != null)
+                    {
+                        fields = this.DataManager.FieldsManager.FindFields(spTransaction, dataConnector);
+
+                        if (fields != null)
+                        {
+                            // This is left unset when nothing matches, and FieldsController.Find
+                            // then returns null.
+                            polymorph.ObjectValue = fields;
+                        }
+                    }
+                }
+                else
+                {
+                    throw new Exception("The database connection is not available.");
+                }
+            }
+            return polymorph;
+        }
+
+        /// <summary>
+        /// IntegerValue carries the manager's result unchanged. FieldsController.Save counts only
+        /// values above zero as a successful insert and then applies them with UpdateIdentity.
+        /// </summary>
+        internal PolymorphicObject InsertFields(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+        {
+            PolymorphicObject polymorph = new PolymorphicObject();
+            RADStudioObjectLibrary.BusinessObjects.Fields fields = null;
+
+            if (dataConnector != null && dataConnector.Connected)
+            {
+                InsertFieldsStoredProcedure spTransaction;
+                spTransaction = null;
+
+                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                {
+                    fields = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    if (fields != null)
+                    {
+                        spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateInsertFieldsStoredProcedure(fields);
+                    }
+
+                    if (spTransaction != null)
+                    {
+                        polymorph.IntegerValue = this.DataManager.FieldsManager.InsertFields(spTransaction, dataConnector);
+                    }
+                }
+                else
+                {
+                    throw new Exception("The database connection is not available.");
+                }
+            }
+            return polymorph;
+        }
+
+        /// <summary>
+        /// Same result contract as DeleteFields: Boolean stays null when no procedure was built, so
+        /// FieldsController.Update checks it for null before reading Value.
+        /// </summary>
+        internal PolymorphicObject UpdateFields(PolymorphicObjectCollection parameters, DataConnector dataConnector)
+        {
+            PolymorphicObject polymorph = new PolymorphicObject();
+            RADStudioObjectLibrary.BusinessObjects.Fields fields = null;
+
+            if (dataConnector != null && dataConnector.Connected)
+            {
+                UpdateFieldsStoredProcedure spTransaction;
+                spTransaction = null;
+
+                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                {
+                    fields = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    if (fields != null)
+                    {
+                        spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateUpdateFieldsStoredProcedure(fields);
+                    }
+
+                    if (spTransaction != null)
+                    {
+                        bool returnValue = this.DataManager.FieldsManager.UpdateFields(spTransaction, dataConnector);
+
+                        polymorph.Boolean = new RADStudioApplicationLogicComponent.DataBridge.NullableBoolean();
+                        if (returnValue == true)
+                        {
+                            polymorph.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.True;
+                        }
+                        else
+                        {
+                            polymorph.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.False;
+                        }
+                    }
+                    else
+                    {
+                        throw new Exception("The database connection is not available.");
+                    }
+                }
+            }
+
+            return polymorph;
+        }
+
+
+        #region Properties
+
+        /// <summary>
+        /// Set from the constructor. The per-entity managers used above come from this object.
+        /// </summary>
+        public RADStudioDataAccessComponent.DataManager.DataManager DataManager
+        {
+            get { return dataManager; }
+            set { dataManager = value; }
+        }
+
+        #endregion
+    }
+    #endregion
+}

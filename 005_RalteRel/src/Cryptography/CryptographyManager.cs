@@ -1,0 +1,121 @@
+using System;
+using System.Text;
+using System.Security.Cryptography;
+
+namespace RalteRel.Cryptography
+{
+  public class CryptographyManager
+  {
+    #region Encryption/Decryption
+
+    public static String EncryptString(String stringToEncrypt, string password)
+    {
+      String encryptedString = null;
+
+      if (!String.IsNullOrEmpty(stringToEncrypt))
+      {
+        try
+        {
+          MD5CryptoServiceProvider hashMd5 = new MD5CryptoServiceProvider();
+          byte[] key = hashMd5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(password));
+          hashMd5 = null;
+
+          TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
+          tripleDes.Key = key;
+          tripleDes.Mode = CipherMode.ECB;
+          byte[] stringArray = System.Text.Encoding.ASCII.GetBytes(stringToEncrypt);
+
+          encryptedString = (Convert.ToBase64String(tripleDes.CreateEncryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
+        }
+        catch
+        { }
+      }
+
+      return encryptedString;
+    }
+
+    public static String EncryptString(String stringToEncrypt)
+    {
+      String encryptedString = null;
+
+      String password = "<password>";
+
+      if (!String.IsNullOrEmpty(stringToEncrypt))
+      {
+        try
+        {
+          String k = "<encrypted-key>";
+          String dp = DecryptString(k, password);
+
+          MD5CryptoServiceProvider hashMd5 = new MD5CryptoServiceProvider();
+          byte[] key = hashMd5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(dp));
+          hashMd5 = null;
+
+          TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
+          tripleDes.Key = key;
+          tripleDes.Mode = CipherMode.ECB;
+          byte[] stringArray = System.Text.Encoding.ASCII.GetBytes(stringToEncrypt);
+
+          encryptedString = (Convert.ToBase64String(tripleDes.CreateEncryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
+        }
+        catch
+        { }
+      }
+
+      return encryptedString;
+    }
+
+    public static String DecryptString(String stringToDecrypt, string password)
+    {
+      String decryptedString = null;      
+
+      try
+      {
+        MD5CryptoServiceProvider hashMd5 = new MD5CryptoServiceProvider();
+        byte[] key = hashMd5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(password));
+        hashMd5 = null;
+
+        TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
+        tripleDes.Key = key;
+        tripleDes.Mode = CipherMode.ECB;
+        byte[] stringArray = Convert.FromBase64String(stringToDecrypt);
+
+        decryptedString = (System.Text.ASCIIEncoding.ASCII.GetString(tripleDes.CreateDecryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
+      }
+      catch
+      { }
+
+      return decryptedString;
+    }
+
+    public static String DecryptString(String stringToDecrypt)
+    {
+      String decryptedString = null;
+
+      String password = "<password>";
+
+      try
+      {
+        String k = "<encrypted-key>";
+        String dp = DecryptString(k, password);
+
+        MD5CryptoServiceProvider hashMd5 = new MD5CryptoServiceProvider();
+        byte[] key = hashMd5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(dp));
+        hashMd5 = null;
+
+        TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
+        tripleDes.Key = key;
+        tripleDes.Mode = CipherMode.ECB;
+        byte[] stringArray = Convert.FromBase64String(stringToDecrypt);
+
+        decryptedString = (System.Text.ASCIIEncoding.ASCII.GetString(tripleDes.CreateDecryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
+      }
+      catch
+      { }
+
+      return decryptedString;
+    }
+
+    #endregion
+  }
+}
