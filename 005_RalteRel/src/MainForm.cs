@@ -124,6 +124,7 @@ namespace RalteRel
       this.StringDecryptionResultTextBox.Name = "StringDecryptionResultTextBox";
       this.StringDecryptionResultTextBox.Size = new System.Drawing.Size(367, 20);
       this.StringDecryptionResultTextBox.TabIndex = 5;
+      this.StringDecryptionResultTextBox.TextChanged += new System.EventHandler(this.StringDecryptionResultTextBox_TextChanged);
       // 
       // DecryptionResultLabel
       // 
@@ -140,6 +141,7 @@ namespace RalteRel
       this.StringDecryptionPasswordTextBox.Name = "StringDecryptionPasswordTextBox";
       this.StringDecryptionPasswordTextBox.Size = new System.Drawing.Size(367, 20);
       this.StringDecryptionPasswordTextBox.TabIndex = 4;
+      this.StringDecryptionPasswordTextBox.TextChanged += new System.EventHandler(this.StringDecryptionPasswordTextBox_TextChanged);
       // 
       // DecryptPasswordLabel
       // 
@@ -156,6 +158,7 @@ namespace RalteRel
       this.StringToDecryptTextBox.Name = "StringToDecryptTextBox";
       this.StringToDecryptTextBox.Size = new System.Drawing.Size(367, 20);
       this.StringToDecryptTextBox.TabIndex = 3;
+      this.StringToDecryptTextBox.TextChanged += new System.EventHandler(this.StringToDecryptTextBox_TextChanged);
       // 
       // StringToDecryptLabel
       // 
@@ -223,6 +226,7 @@ namespace RalteRel
       this.StringEncryptionResultTextBox.Name = "StringEncryptionResultTextBox";
       this.StringEncryptionResultTextBox.Size = new System.Drawing.Size(367, 20);
       this.StringEncryptionResultTextBox.TabIndex = 2;
+      this.StringEncryptionResultTextBox.TextChanged += new System.EventHandler(this.StringEncryptionResultTextBox_TextChanged);
       // 
       // EncryptionResultLabel
       // 
@@ -239,6 +243,7 @@ namespace RalteRel
       this.StringEncryptionPasswordTextBox.Name = "StringEncryptionPasswordTextBox";
       this.StringEncryptionPasswordTextBox.Size = new System.Drawing.Size(367, 20);
       this.StringEncryptionPasswordTextBox.TabIndex = 1;
+      this.StringEncryptionPasswordTextBox.TextChanged += new System.EventHandler(this.StringEncryptionPasswordTextBox_TextChanged);
       // 
       // EncryptPasswordLabel
       // 
@@ -255,6 +260,7 @@ namespace RalteRel
       this.StringToEncryptTextBox.Name = "StringToEncryptTextBox";
       this.StringToEncryptTextBox.Size = new System.Drawing.Size(367, 20);
       this.StringToEncryptTextBox.TabIndex = 0;
+      this.StringToEncryptTextBox.TextChanged += new System.EventHandler(this.StringToEncryptTextBox_TextChanged);
       // 
       // StringToEncryptLabel
       // 
