@@ -3,7 +3,6 @@ using System.Data;
 using Microsoft.ApplicationBlocks.Data;
 
 using ObjectLibrary;
-using ObjectLibrary.Exceptions;
 using ObjectLibrary.BusinessObjects;
 
 using DataAccessComponent;

@@ -4,7 +4,7 @@ namespace Client.Controls
     using System.ComponentModel;
     using System.Drawing;
     using System.Windows.Forms;
-    using ApplicationLogicComponent.ClientValidation;
+    using RADStudioApplicationLogicComponent.ClientValidation;
     using Client.ClientUtil;
     using ObjectLibrary.BusinessObjects;
 
@@ -502,7 +502,7 @@ namespace Client.Controls
         private void InitializeComponent()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(ProjectEditorControl));
-            ApplicationLogicComponent.ClientValidation.ClientValidationManager clientValidationManager1 = new ApplicationLogicComponent.ClientValidation.ClientValidationManager();
+            RADStudioApplicationLogicComponent.ClientValidation.ClientValidationManager clientValidationManager1 = new RADStudioApplicationLogicComponent.ClientValidation.ClientValidationManager();
             this.ProjectNameTextBox = new System.Windows.Forms.TextBox();
             this.AdminLabel = new System.Windows.Forms.Label();
             this.ProjectNameLabel = new System.Windows.Forms.Label();

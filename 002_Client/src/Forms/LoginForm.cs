@@ -1,6 +1,6 @@
 using System.Windows.Forms;
 
-using ApplicationLogicComponent.Connection;
+using RADStudioApplicationLogicComponent.Connection;
 
 using Client.Controls;
 

@@ -1,6 +1,6 @@
 using System;
 using ObjectLibrary.BusinessObjects;
-using ApplicationLogicComponent.Controllers;
+using RADStudioApplicationLogicComponent.Controllers;
 
 namespace Client.Gateway
 {

@@ -5,7 +5,6 @@ using DataAccessComponent.StoredProcedureManager.FetchProcedures;
 using DataAccessComponent.StoredProcedureManager.DeleteProcedures;
 using DataAccessComponent.StoredProcedureManager.InsertProcedures;
 using DataAccessComponent.StoredProcedureManager.UpdateProcedures;
-using DataClassBuilder.Net;
 using Microsoft.ApplicationBlocks.Data;
 
 namespace DataAccessComponent.DataManager.Writers

@@ -1,11 +1,8 @@
 using System.Data.SqlClient;
-using StackFrame.SharpQuery.DataAccesLayer;
-using StackFrame.SharpQuery.StoredProcedues;
 using DataAccessComponent.StoredProcedureManager;
-using ObjectBase;
 namespace DataAccessComponent.StoredProcedureManager.FetchProcedures
 {
-	public class FindTaskStoredProcedure : StackFrame.SharpQuery.StoredProcedues.StoredProcedure 
+	public class FindTaskStoredProcedure : StoredProcedure 
 	{		
 		public FindTaskStoredProcedure() 
 		{

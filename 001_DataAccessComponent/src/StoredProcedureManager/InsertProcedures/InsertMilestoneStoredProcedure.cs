@@ -1,11 +1,8 @@
 using System.Data.SqlClient;
-using StackFrame.SharpQuery.DataAccesLayer;
-using StackFrame.SharpQuery.StoredProcedues;
 using DataAccessComponent.StoredProcedureManager;
-using ObjectBase;
 namespace DataAccessComponent.StoredProcedureManager.InsertProcedures
 {
-	public class InsertMilestoneStoredProcedure : StackFrame.SharpQuery.StoredProcedues.StoredProcedure 
+	public class InsertMilestoneStoredProcedure : StoredProcedure 
 	{		
 		public InsertMilestoneStoredProcedure() 
 		{
