@@ -64,6 +64,40 @@ CREATE TABLE Task (
   TransferToID INT NOT NULL DEFAULT 0
 );
 
+DROP TABLE IF EXISTS DatabaseTypes;
+CREATE TABLE DatabaseTypes (
+  DatabaseTypesID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(255) NULL
+);
+
+DROP TABLE IF EXISTS Fields;
+CREATE TABLE Fields (
+  FieldsID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(255) NULL,
+  TablesID INT NOT NULL DEFAULT 0
+);
+
+DROP TABLE IF EXISTS ProjectDefaults;
+CREATE TABLE ProjectDefaults (
+  ProjectDefaultsID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(255) NULL,
+  ProjectID INT NOT NULL DEFAULT 0
+);
+
+DROP TABLE IF EXISTS ReferencesSets;
+CREATE TABLE ReferencesSets (
+  ReferencesSetsID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(255) NULL,
+  ProjectID INT NOT NULL DEFAULT 0
+);
+
+DROP TABLE IF EXISTS Tables;
+CREATE TABLE Tables (
+  TablesID INT NOT NULL AUTO_INCREMENT PRIMARY KEY,
+  Name VARCHAR(255) NULL,
+  ProjectID INT NOT NULL DEFAULT 0
+);
+
 -- The first log-in: an active administrator (see README).
 INSERT INTO Login (LoginName, Password, FirstName, IsActive, IsAdmin) VALUES ('admin', 'admin', 'Administrator', 1, 1);
 
@@ -233,6 +267,163 @@ BEGIN
     t.ModifiedDate = ModifiedDate, t.Notes = Notes, t.ParentTaskID = ParentTaskID, t.Priority = Priority, t.ProjectID = ProjectID, t.`Rank` = `Rank`,
     t.TaskText = TaskText, t.TaskType = TaskType, t.TransferToID = TransferToID
   WHERE t.TaskID = TaskID;
+END //
+
+-- Definitions: DatabaseTypes, Fields, ProjectDefaults, ReferencesSets, Tables
+
+DROP PROCEDURE IF EXISTS DatabaseTypes_Delete //
+CREATE PROCEDURE DatabaseTypes_Delete(IN DatabaseTypesID INT)
+BEGIN
+  DELETE FROM DatabaseTypes WHERE DatabaseTypes.DatabaseTypesID = DatabaseTypesID;
+END //
+
+DROP PROCEDURE IF EXISTS DatabaseTypes_FetchAll //
+CREATE PROCEDURE DatabaseTypes_FetchAll()
+BEGIN
+  SELECT DatabaseTypesID, Name FROM DatabaseTypes ORDER BY DatabaseTypesID;
+END //
+
+DROP PROCEDURE IF EXISTS DatabaseTypes_Find //
+CREATE PROCEDURE DatabaseTypes_Find(IN DatabaseTypesID INT)
+BEGIN
+  SELECT d.DatabaseTypesID, d.Name FROM DatabaseTypes d WHERE d.DatabaseTypesID = DatabaseTypesID;
+END //
+
+DROP PROCEDURE IF EXISTS DatabaseTypes_Insert //
+CREATE PROCEDURE DatabaseTypes_Insert(IN Name VARCHAR(255))
+BEGIN
+  INSERT INTO DatabaseTypes (Name) VALUES (Name);
+  SELECT LAST_INSERT_ID();
+END //
+
+DROP PROCEDURE IF EXISTS DatabaseTypes_Update //
+CREATE PROCEDURE DatabaseTypes_Update(IN Name VARCHAR(255), IN DatabaseTypesID INT)
+BEGIN
+  UPDATE DatabaseTypes d SET d.Name = Name WHERE d.DatabaseTypesID = DatabaseTypesID;
+END //
+
+DROP PROCEDURE IF EXISTS Fields_Delete //
+CREATE PROCEDURE Fields_Delete(IN FieldsID INT)
+BEGIN
+  DELETE FROM Fields WHERE Fields.FieldsID = FieldsID;
+END //
+
+DROP PROCEDURE IF EXISTS Fields_FetchAll //
+CREATE PROCEDURE Fields_FetchAll()
+BEGIN
+  SELECT FieldsID, Name, TablesID FROM Fields ORDER BY FieldsID;
+END //
+
+DROP PROCEDURE IF EXISTS Fields_Find //
+CREATE PROCEDURE Fields_Find(IN FieldsID INT)
+BEGIN
+  SELECT f.FieldsID, f.Name, f.TablesID FROM Fields f WHERE f.FieldsID = FieldsID;
+END //
+
+DROP PROCEDURE IF EXISTS Fields_Insert //
+CREATE PROCEDURE Fields_Insert(IN Name VARCHAR(255), IN TablesID INT)
+BEGIN
+  INSERT INTO Fields (Name, TablesID) VALUES (Name, TablesID);
+  SELECT LAST_INSERT_ID();
+END //
+
+DROP PROCEDURE IF EXISTS Fields_Update //
+CREATE PROCEDURE Fields_Update(IN Name VARCHAR(255), IN TablesID INT, IN FieldsID INT)
+BEGIN
+  UPDATE Fields f SET f.Name = Name, f.TablesID = TablesID WHERE f.FieldsID = FieldsID;
+END //
+
+DROP PROCEDURE IF EXISTS ProjectDefaults_Delete //
+CREATE PROCEDURE ProjectDefaults_Delete(IN ProjectDefaultsID INT)
+BEGIN
+  DELETE FROM ProjectDefaults WHERE ProjectDefaults.ProjectDefaultsID = ProjectDefaultsID;
+END //
+
+DROP PROCEDURE IF EXISTS ProjectDefaults_FetchAll //
+CREATE PROCEDURE ProjectDefaults_FetchAll()
+BEGIN
+  SELECT Name, ProjectDefaultsID, ProjectID FROM ProjectDefaults ORDER BY ProjectDefaultsID;
+END //
+
+DROP PROCEDURE IF EXISTS ProjectDefaults_Find //
+CREATE PROCEDURE ProjectDefaults_Find(IN ProjectDefaultsID INT)
+BEGIN
+  SELECT p.Name, p.ProjectDefaultsID, p.ProjectID FROM ProjectDefaults p WHERE p.ProjectDefaultsID = ProjectDefaultsID;
+END //
+
+DROP PROCEDURE IF EXISTS ProjectDefaults_Insert //
+CREATE PROCEDURE ProjectDefaults_Insert(IN Name VARCHAR(255), IN ProjectID INT)
+BEGIN
+  INSERT INTO ProjectDefaults (Name, ProjectID) VALUES (Name, ProjectID);
+  SELECT LAST_INSERT_ID();
+END //
+
+DROP PROCEDURE IF EXISTS ProjectDefaults_Update //
+CREATE PROCEDURE ProjectDefaults_Update(IN Name VARCHAR(255), IN ProjectID INT, IN ProjectDefaultsID INT)
+BEGIN
+  UPDATE ProjectDefaults p SET p.Name = Name, p.ProjectID = ProjectID WHERE p.ProjectDefaultsID = ProjectDefaultsID;
+END //
+
+DROP PROCEDURE IF EXISTS ReferencesSets_Delete //
+CREATE PROCEDURE ReferencesSets_Delete(IN ReferencesSetsID INT)
+BEGIN
+  DELETE FROM ReferencesSets WHERE ReferencesSets.ReferencesSetsID = ReferencesSetsID;
+END //
+
+DROP PROCEDURE IF EXISTS ReferencesSets_FetchAll //
+CREATE PROCEDURE ReferencesSets_FetchAll()
+BEGIN
+  SELECT Name, ProjectID, ReferencesSetsID FROM ReferencesSets ORDER BY ReferencesSetsID;
+END //
+
+DROP PROCEDURE IF EXISTS ReferencesSets_Find //
+CREATE PROCEDURE ReferencesSets_Find(IN ReferencesSetsID INT)
+BEGIN
+  SELECT r.Name, r.ProjectID, r.ReferencesSetsID FROM ReferencesSets r WHERE r.ReferencesSetsID = ReferencesSetsID;
+END //
+
+DROP PROCEDURE IF EXISTS ReferencesSets_Insert //
+CREATE PROCEDURE ReferencesSets_Insert(IN Name VARCHAR(255), IN ProjectID INT)
+BEGIN
+  INSERT INTO ReferencesSets (Name, ProjectID) VALUES (Name, ProjectID);
+  SELECT LAST_INSERT_ID();
+END //
+
+DROP PROCEDURE IF EXISTS ReferencesSets_Update //
+CREATE PROCEDURE ReferencesSets_Update(IN Name VARCHAR(255), IN ProjectID INT, IN ReferencesSetsID INT)
+BEGIN
+  UPDATE ReferencesSets r SET r.Name = Name, r.ProjectID = ProjectID WHERE r.ReferencesSetsID = ReferencesSetsID;
+END //
+
+DROP PROCEDURE IF EXISTS Tables_Delete //
+CREATE PROCEDURE Tables_Delete(IN TablesID INT)
+BEGIN
+  DELETE FROM Tables WHERE Tables.TablesID = TablesID;
+END //
+
+DROP PROCEDURE IF EXISTS Tables_FetchAll //
+CREATE PROCEDURE Tables_FetchAll()
+BEGIN
+  SELECT Name, ProjectID, TablesID FROM Tables ORDER BY TablesID;
+END //
+
+DROP PROCEDURE IF EXISTS Tables_Find //
+CREATE PROCEDURE Tables_Find(IN TablesID INT)
+BEGIN
+  SELECT t.Name, t.ProjectID, t.TablesID FROM Tables t WHERE t.TablesID = TablesID;
+END //
+
+DROP PROCEDURE IF EXISTS Tables_Insert //
+CREATE PROCEDURE Tables_Insert(IN Name VARCHAR(255), IN ProjectID INT)
+BEGIN
+  INSERT INTO Tables (Name, ProjectID) VALUES (Name, ProjectID);
+  SELECT LAST_INSERT_ID();
+END //
+
+DROP PROCEDURE IF EXISTS Tables_Update //
+CREATE PROCEDURE Tables_Update(IN Name VARCHAR(255), IN ProjectID INT, IN TablesID INT)
+BEGIN
+  UPDATE Tables t SET t.Name = Name, t.ProjectID = ProjectID WHERE t.TablesID = TablesID;
 END //
 
 DELIMITER ;

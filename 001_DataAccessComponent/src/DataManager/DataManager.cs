@@ -28,6 +28,16 @@ namespace DataAccessComponent.DataManager
 
         private TaskManager taskManager = null;
 
+        private DatabaseTypesManager databaseTypesManager = null;
+
+        private FieldsManager fieldsManager = null;
+
+        private ProjectDefaultsManager projectDefaultsManager = null;
+
+        private ReferencesSetsManager referencesSetsManager = null;
+
+        private TablesManager tablesManager = null;
+
         public DataManager()
         {
             Init();
@@ -45,6 +55,11 @@ namespace DataAccessComponent.DataManager
             this.MilestoneManager = new MilestoneManager(this);
             this.ProjectManager = new ProjectManager(this);
             this.TaskManager = new TaskManager(this);
+            this.DatabaseTypesManager = new DatabaseTypesManager(this);
+            this.FieldsManager = new FieldsManager(this);
+            this.ProjectDefaultsManager = new ProjectDefaultsManager(this);
+            this.ReferencesSetsManager = new ReferencesSetsManager(this);
+            this.TablesManager = new TablesManager(this);
         }
 
         public DataConnector DataConnector
@@ -75,6 +90,36 @@ namespace DataAccessComponent.DataManager
         {
             get { return taskManager; }
             set { taskManager = value; }
+        }
+
+        public DatabaseTypesManager DatabaseTypesManager
+        {
+            get { return databaseTypesManager; }
+            set { databaseTypesManager = value; }
+        }
+
+        public FieldsManager FieldsManager
+        {
+            get { return fieldsManager; }
+            set { fieldsManager = value; }
+        }
+
+        public ProjectDefaultsManager ProjectDefaultsManager
+        {
+            get { return projectDefaultsManager; }
+            set { projectDefaultsManager = value; }
+        }
+
+        public ReferencesSetsManager ReferencesSetsManager
+        {
+            get { return referencesSetsManager; }
+            set { referencesSetsManager = value; }
+        }
+
+        public TablesManager TablesManager
+        {
+            get { return tablesManager; }
+            set { tablesManager = value; }
         }
 
     }

@@ -9,11 +9,13 @@ namespace RADStudioApplicationLogicComponent.Controllers {
 		private DatabasesController databasesController;
 		private DatabaseTypesController databasetypesController;
 		private FieldsController fieldsController;
+		private LoginController loginController;
 		private ProjectController projectController;
 		private ProjectDefaultsController projectdefaultsController;
 		private ProjectReferencesController projectreferencesController;
 		private ReferencesSetsController referencessetsController;
 		private TablesController tablesController;
+		private TaskController taskController;
 		public ControllerManager(
 			RADStudioApplicationLogicComponent.Logging.ErrorHandler errorProcessorArg,
 			ApplicationController appControllerArg)
@@ -30,11 +32,13 @@ namespace RADStudioApplicationLogicComponent.Controllers {
 			this.DatabasesController = new DatabasesController(ErrorProcessor, AppController);
 			this.DatabaseTypesController = new DatabaseTypesController(ErrorProcessor, AppController);
 			this.FieldsController = new FieldsController(ErrorProcessor, AppController);
+			this.LoginController = new LoginController(ErrorProcessor, AppController);
 			this.ProjectController = new ProjectController(ErrorProcessor, AppController);
 			this.ProjectDefaultsController = new ProjectDefaultsController(ErrorProcessor, AppController);
 			this.ProjectReferencesController = new ProjectReferencesController(ErrorProcessor, AppController);
 			this.ReferencesSetsController = new ReferencesSetsController(ErrorProcessor, AppController);
 			this.TablesController = new TablesController(ErrorProcessor, AppController);
+			this.TaskController = new TaskController(ErrorProcessor, AppController);
 		}
 		/// <summary>
 		/// Controllers receive this value when Init runs. Assigning a new one afterwards does not
@@ -72,6 +76,11 @@ namespace RADStudioApplicationLogicComponent.Controllers {
 			get { return fieldsController; }
 			set { fieldsController = value; }
 		}
+		public LoginController LoginController
+		{
+			get { return loginController; }
+			set { loginController = value; }
+		}
 		public ProjectController ProjectController
 		{
 			get { return projectController; }
@@ -96,6 +105,11 @@ namespace RADStudioApplicationLogicComponent.Controllers {
 		{
 			get { return tablesController; }
 			set { tablesController = value; }
+		}
+		public TaskController TaskController
+		{
+			get { return taskController; }
+			set { taskController = value; }
 		}
 	}
 }

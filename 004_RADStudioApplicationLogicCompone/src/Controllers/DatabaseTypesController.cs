@@ -1,6 +1,6 @@
 using System;
 using RADStudioApplicationLogicComponent.DataOperations;
-using RADStudioObjectLibrary.BusinessObjects;
+using ObjectLibrary.BusinessObjects;
 using RADStudioApplicationLogicComponent.ClientValidation;
 using RADStudioApplicationLogicComponent.Logging;
 
@@ -70,7 +70,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// False covers a null argument, a result other than True, and any caught exception. Errors
         /// are logged under "DeleteDatabaseTypes".
         /// </summary>
-        public bool Delete(RADStudioObjectLibrary.BusinessObjects.DatabaseTypes tempDatabaseTypes)
+        public bool Delete(ObjectLibrary.BusinessObjects.DatabaseTypes tempDatabaseTypes)
         {
             bool success = false;
             string methodName = "DeleteDatabaseTypes";
@@ -115,9 +115,9 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// There is no null check on the argument, so a null DatabaseTypes is wrapped and
         /// dispatched like any other. The result is null on any failure, never an empty collection.
         /// </summary>
-        public RADStudioObjectLibrary.BusinessObjects.DatabaseTypesCollection FetchAll(RADStudioObjectLibrary.BusinessObjects.DatabaseTypes tempDatabaseTypes)
+        public ObjectLibrary.BusinessObjects.DatabaseTypesCollection FetchAll(ObjectLibrary.BusinessObjects.DatabaseTypes tempDatabaseTypes)
         {
-            RADStudioObjectLibrary.BusinessObjects.DatabaseTypesCollection databaseTypesCollection = null;
+            ObjectLibrary.BusinessObjects.DatabaseTypesCollection databaseTypesCollection = null;
             string methodName = "FetchAll";
             string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
 
@@ -133,9 +133,9 @@ namespace RADStudioApplicationLogicComponent.Controllers
 
                 // Anything but a DatabaseTypesCollection, including no value, leaves the result
                 // null.
-                if (polymorph != null && polymorph.ObjectValue as RADStudioObjectLibrary.BusinessObjects.DatabaseTypesCollection != null)
+                if (polymorph != null && polymorph.ObjectValue as ObjectLibrary.BusinessObjects.DatabaseTypesCollection != null)
                 {
-                    databaseTypesCollection = (RADStudioObjectLibrary.BusinessObjects.DatabaseTypesCollection)polymorph.ObjectValue;
+                    databaseTypesCollection = (ObjectLibrary.BusinessObjects.DatabaseTypesCollection)polymorph.ObjectValue;
                 }
             }
             catch (Exception exc)
@@ -153,9 +153,9 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// A null argument skips the call. Null is also returned when no match comes back or an
         /// exception is caught.
         /// </summary>
-        public RADStudioObjectLibrary.BusinessObjects.DatabaseTypes Find(RADStudioObjectLibrary.BusinessObjects.DatabaseTypes tempDatabaseTypes)
+        public ObjectLibrary.BusinessObjects.DatabaseTypes Find(ObjectLibrary.BusinessObjects.DatabaseTypes tempDatabaseTypes)
         {
-            RADStudioObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes = null;
+            ObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes = null;
             string methodName = "Find";
             string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
 
@@ -171,9 +171,9 @@ namespace RADStudioApplicationLogicComponent.Controllers
                         dataOperation,
                         parameters);
 
-                    if (polymorph != null && polymorph.ObjectValue as RADStudioObjectLibrary.BusinessObjects.DatabaseTypes != null)
+                    if (polymorph != null && polymorph.ObjectValue as ObjectLibrary.BusinessObjects.DatabaseTypes != null)
                     {
-                            databaseTypes = (RADStudioObjectLibrary.BusinessObjects.DatabaseTypes)polymorph.ObjectValue;
+                            databaseTypes = (ObjectLibrary.BusinessObjects.DatabaseTypes)polymorph.ObjectValue;
                     }
                 }
             }
@@ -188,7 +188,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         }
 
 
-        public int Insert(RADStudioObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes)
+        public int Insert(ObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes)
         {
             // Stays -1 for a null argument, when no object comes back, or when an exception is
             // caught. Otherwise IntegerValue is returned unchecked.
@@ -229,7 +229,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// Chooses insert or update from IsNew. Only Insert and Update are guarded, while
         /// UpdateIdentity runs outside any try block, so its exceptions propagate.
         /// </summary>
-        public bool Save(ref RADStudioObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes)
+        public bool Save(ref ObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes)
         {
             bool success = false;
             int id;
@@ -257,7 +257,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         }
 
 
-        public bool Update(RADStudioObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes)
+        public bool Update(ObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes)
         {
             bool success = false;
             string methodName = "Update";

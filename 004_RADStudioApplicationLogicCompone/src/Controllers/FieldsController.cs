@@ -1,6 +1,6 @@
 using System;
 using RADStudioApplicationLogicComponent.DataOperations;
-using RADStudioObjectLibrary.BusinessObjects;
+using ObjectLibrary.BusinessObjects;
 using RADStudioApplicationLogicComponent.ClientValidation;
 using RADStudioApplicationLogicComponent.Logging;
 
@@ -71,7 +71,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// Returns false for a null argument, a result other than True, or any exception, which is
         /// logged. The log name is "DeleteFields", not "Delete".
         /// </summary>
-        public bool Delete(RADStudioObjectLibrary.BusinessObjects.Fields tempFields)
+        public bool Delete(ObjectLibrary.BusinessObjects.Fields tempFields)
         {
             bool success = false;
             string methodName = "DeleteFields";
@@ -117,9 +117,9 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// Unlike the other operations, a null argument is not rejected and is sent on as the
         /// parameter. Returns null, not an empty collection, on failure or when nothing came back.
         /// </summary>
-        public RADStudioObjectLibrary.BusinessObjects.FieldsCollection FetchAll(RADStudioObjectLibrary.BusinessObjects.Fields tempFields)
+        public ObjectLibrary.BusinessObjects.FieldsCollection FetchAll(ObjectLibrary.BusinessObjects.Fields tempFields)
         {
-            RADStudioObjectLibrary.BusinessObjects.FieldsCollection fieldsCollection = null;
+            ObjectLibrary.BusinessObjects.FieldsCollection fieldsCollection = null;
             string methodName = "FetchAll";
             string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
 
@@ -134,9 +134,9 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     parameters);
 
                 // The as test rejects both an unset ObjectValue and a value of another type.
-                if (polymorph != null && polymorph.ObjectValue as RADStudioObjectLibrary.BusinessObjects.FieldsCollection != null)
+                if (polymorph != null && polymorph.ObjectValue as ObjectLibrary.BusinessObjects.FieldsCollection != null)
                 {
-                    fieldsCollection = (RADStudioObjectLibrary.BusinessObjects.FieldsCollection)polymorph.ObjectValue;
+                    fieldsCollection = (ObjectLibrary.BusinessObjects.FieldsCollection)polymorph.ObjectValue;
                 }
             }
             catch (Exception exc)
@@ -153,9 +153,9 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// <summary>
         /// Returns null for a null argument, for no match, or when an exception is caught.
         /// </summary>
-        public RADStudioObjectLibrary.BusinessObjects.Fields Find(RADStudioObjectLibrary.BusinessObjects.Fields tempFields)
+        public ObjectLibrary.BusinessObjects.Fields Find(ObjectLibrary.BusinessObjects.Fields tempFields)
         {
-            RADStudioObjectLibrary.BusinessObjects.Fields fields = null;
+            ObjectLibrary.BusinessObjects.Fields fields = null;
             string methodName = "Find";
             string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
 
@@ -171,9 +171,9 @@ namespace RADStudioApplicationLogicComponent.Controllers
                         dataOperation,
                         parameters);
 
-                    if (polymorph != null && polymorph.ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                    if (polymorph != null && polymorph.ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                     {
-                            fields = (RADStudioObjectLibrary.BusinessObjects.Fields)polymorph.ObjectValue;
+                            fields = (ObjectLibrary.BusinessObjects.Fields)polymorph.ObjectValue;
                     }
                 }
             }
@@ -188,7 +188,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         }
 
 
-        public int Insert(RADStudioObjectLibrary.BusinessObjects.Fields fields)
+        public int Insert(ObjectLibrary.BusinessObjects.Fields fields)
         {
             // -1 marks a null argument or a caught exception. A returned object's IntegerValue is
             // passed on as is, so Save checks for a positive id.
@@ -229,7 +229,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// IsNew picks insert or update. Save has no try block of its own: Insert and Update log
         /// their own errors, but an exception from UpdateIdentity reaches the caller.
         /// </summary>
-        public bool Save(ref RADStudioObjectLibrary.BusinessObjects.Fields fields)
+        public bool Save(ref ObjectLibrary.BusinessObjects.Fields fields)
         {
             bool success = false;
             int id;
@@ -257,7 +257,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         }
 
 
-        public bool Update(RADStudioObjectLibrary.BusinessObjects.Fields fields)
+        public bool Update(ObjectLibrary.BusinessObjects.Fields fields)
         {
             bool success = false;
             string methodName = "Update";

@@ -1,6 +1,6 @@
 using System;
 
-using RADStudioObjectLibrary.BusinessObjects;
+using ObjectLibrary.BusinessObjects;
 
 using RADStudioApplicationLogicComponent.Logging;
 

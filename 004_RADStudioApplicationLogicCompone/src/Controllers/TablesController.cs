@@ -3,7 +3,7 @@ using RADStudioApplicationLogicComponent.Controllers;
 using RADStudioApplicationLogicComponent.DataBridge;
 using RADStudioApplicationLogicComponent.DataOperations;
 using RADStudioApplicationLogicComponent.Logging;
-using RADStudioObjectLibrary.BusinessObjects;
+using ObjectLibrary.BusinessObjects;
 
 namespace RADStudioApplicationLogicComponent.Controllers
 {

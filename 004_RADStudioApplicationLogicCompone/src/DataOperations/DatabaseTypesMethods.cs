@@ -1,13 +1,13 @@
 using System;
 using RADStudioApplicationLogicComponent.DataBridge;
 using RADStudioApplicationLogicComponent.Controllers;
-using RADStudioDataAccessComponent.DataManager;
-using RADStudioDataAccessComponent.DataManager.Writers;
-using RADStudioDataAccessComponent.StoredProcedureManager.DeleteProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.FetchProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.InsertProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.UpdateProcedures;
-using RADStudioObjectLibrary.BusinessObjects;
+using DataAccessComponent.DataManager;
+using DataAccessComponent.DataManager.Writers;
+using DataAccessComponent.StoredProcedureManager.DeleteProcedures;
+using DataAccessComponent.StoredProcedureManager.FetchProcedures;
+using DataAccessComponent.StoredProcedureManager.InsertProcedures;
+using DataAccessComponent.StoredProcedureManager.UpdateProcedures;
+using ObjectLibrary.BusinessObjects;
 
 namespace RADStudioApplicationLogicComponent.DataOperations
 {

@@ -1,12 +1,12 @@
 using System;
 using System.Data.SqlClient;
-using RADStudioDataAccessComponent.DataManager;
-using RADStudioObjectLibrary.BusinessObjects;
-using RADStudioDataAccessComponent.StoredProcedureManager;
-using RADStudioDataAccessComponent.StoredProcedureManager.DeleteProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.FetchProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.InsertProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.UpdateProcedures;
+using DataAccessComponent.DataManager;
+using ObjectLibrary.BusinessObjects;
+using DataAccessComponent.StoredProcedureManager;
+using DataAccessComponent.StoredProcedureManager.DeleteProcedures;
+using DataAccessComponent.StoredProcedureManager.FetchProcedures;
+using DataAccessComponent.StoredProcedureManager.InsertProcedures;
+using DataAccessComponent.StoredProcedureManager.UpdateProcedures;
 
 /// <summary>
 /// The DataOperations namespace manages the interaction
@@ -63,12 +63,12 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 
                 // The as test fails for both null and other types, which leaves spTransaction
                 // null.
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
-                    RADStudioObjectLibrary.BusinessObjects.Fields fields = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    ObjectLibrary.BusinessObjects.Fields fields = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
                     if (fields != null)
                     {
-                        spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateDeleteFieldsStoredProcedure(fields);
+                        spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateDeleteFieldsStoredProcedure(fields);
                     }
                 }
 
@@ -104,20 +104,20 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject FetchAll(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorph = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.FieldsCollection fieldsCollection = null;
+            ObjectLibrary.BusinessObjects.FieldsCollection fieldsCollection = null;
             FetchAllFieldsStoredProcedure spTransaction = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                RADStudioObjectLibrary.BusinessObjects.Fields fields;
+                ObjectLibrary.BusinessObjects.Fields fields;
                 fields = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
-                    fields = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    fields = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
                 }
 
-                spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFetchAllFieldsStoredProcedure(fields);
+                spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFetchAllFieldsStoredProcedure(fields);
             }
 
             if (spTransaction != null)
@@ -145,20 +145,20 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject FindFields(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorph = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.Fields fields = null;
+            ObjectLibrary.BusinessObjects.Fields fields = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
                 FindFieldsStoredProcedure spTransaction;
                 spTransaction = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
-                    RADStudioObjectLibrary.BusinessObjects.Fields workSpec = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    ObjectLibrary.BusinessObjects.Fields workSpec = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
 
                     if (workSpec != null)
                     {
-                        spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFindFieldsStoredProcedure(workSpec);
+                        spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFindFieldsStoredProcedure(workSpec);
                     }
 
                     if (spTransaction != null)
@@ -188,19 +188,19 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject InsertFields(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorph = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.Fields fields = null;
+            ObjectLibrary.BusinessObjects.Fields fields = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
                 InsertFieldsStoredProcedure spTransaction;
                 spTransaction = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
-                    fields = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    fields = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
                     if (fields != null)
                     {
-                        spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateInsertFieldsStoredProcedure(fields);
+                        spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateInsertFieldsStoredProcedure(fields);
                     }
 
                     if (spTransaction != null)
@@ -223,19 +223,19 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject UpdateFields(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorph = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.Fields fields = null;
+            ObjectLibrary.BusinessObjects.Fields fields = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
                 UpdateFieldsStoredProcedure spTransaction;
                 spTransaction = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Fields != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
-                    fields = (RADStudioObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    fields = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
                     if (fields != null)
                     {
-                        spTransaction = RADStudioDataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateUpdateFieldsStoredProcedure(fields);
+                        spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateUpdateFieldsStoredProcedure(fields);
                     }
 
                     if (spTransaction != null)
@@ -268,7 +268,7 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         /// <summary>
         /// Set from the constructor. The per-entity managers used above come from this object.
         /// </summary>
-        public RADStudioDataAccessComponent.DataManager.DataManager DataManager
+        public DataAccessComponent.DataManager.DataManager DataManager
         {
             get { return dataManager; }
             set { dataManager = value; }

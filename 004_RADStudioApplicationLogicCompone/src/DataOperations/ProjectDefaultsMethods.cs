@@ -1,13 +1,13 @@
 using System;
 using RADStudioApplicationLogicComponent.DataBridge;
-using RADStudioObjectLibrary.BusinessObjects;
-using RADStudioDataAccessComponent.DataManager;
-using RADStudioDataAccessComponent.StoredProcedureManager.FetchProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.InsertProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.UpdateProcedures;
-using RADStudioDataAccessComponent.StoredProcedureManager.DeleteProcedures;
+using ObjectLibrary.BusinessObjects;
+using DataAccessComponent.DataManager;
+using DataAccessComponent.StoredProcedureManager.FetchProcedures;
+using DataAccessComponent.StoredProcedureManager.InsertProcedures;
+using DataAccessComponent.StoredProcedureManager.UpdateProcedures;
+using DataAccessComponent.StoredProcedureManager.DeleteProcedures;
 
-using RADStudioDataAccessComponent.DataManager.Writers;
+using DataAccessComponent.DataManager.Writers;
 
 namespace RADStudioApplicationLogicComponent.DataOperations {
 	/// <summary>
@@ -15,9 +15,9 @@ namespace RADStudioApplicationLogicComponent.DataOperations {
 	/// the data manager's result in a PolymorphicObject. Only the first parameter is read.
 	/// </summary>
 	public class ProjectDefaultsMethods {
-		private RADStudioDataAccessComponent.DataManager.DataManager dataManager;
+		private DataAccessComponent.DataManager.DataManager dataManager;
 
-		public ProjectDefaultsMethods(RADStudioDataAccessComponent.DataManager.DataManager dataManagerArg) {
+		public ProjectDefaultsMethods(DataAccessComponent.DataManager.DataManager dataManagerArg) {
 			DataManager = dataManagerArg;
 		}
 		/// <summary>
@@ -165,7 +165,7 @@ namespace RADStudioApplicationLogicComponent.DataOperations {
 			}	
 			return returnValue;
 		}
-		public RADStudioDataAccessComponent.DataManager.DataManager DataManager {
+		public DataAccessComponent.DataManager.DataManager DataManager {
 			get { return dataManager; }
 			set { dataManager = value; }
 		}

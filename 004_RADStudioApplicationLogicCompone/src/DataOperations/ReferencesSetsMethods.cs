@@ -1,8 +1,8 @@
 using System;
 using RADStudioApplicationLogicComponent.DataBridge;
-using RADStudioDataAccessComponent.DataManager;
-using RADStudioDataAccessComponent.DataManager.Writers;
-using RADStudioObjectLibrary.BusinessObjects;
+using DataAccessComponent.DataManager;
+using DataAccessComponent.DataManager.Writers;
+using ObjectLibrary.BusinessObjects;
 
 namespace RADStudioApplicationLogicComponent.DataOperations
 {
@@ -37,13 +37,13 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                RADStudioDataAccessComponent.StoredProcedureManager.DeleteProcedures.DeleteReferencesSetsStoredProcedure deleteStoredProcedureObject = null;
+                DataAccessComponent.StoredProcedureManager.DeleteProcedures.DeleteReferencesSetsStoredProcedure deleteStoredProcedureObject = null;
 
                 // Any value that is not a ReferencesSets, including null, leaves
                 // deleteStoredProcedureObject null, and the delete is skipped.
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.ReferencesSets != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.ReferencesSets != null)
                 {
-                    RADStudioObjectLibrary.BusinessObjects.ReferencesSets businessObject = (RADStudioObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
+                    ObjectLibrary.BusinessObjects.ReferencesSets businessObject = (ObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
 
                     if (businessObject != null)
                     {
@@ -85,16 +85,16 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject FetchAll(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorphicObject = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.ReferencesSetsCollection collection = null;
-            RADStudioDataAccessComponent.StoredProcedureManager.FetchProcedures.FetchAllReferencesSetsStoredProcedure selectStoredProcedureObject = null;
+            ObjectLibrary.BusinessObjects.ReferencesSetsCollection collection = null;
+            DataAccessComponent.StoredProcedureManager.FetchProcedures.FetchAllReferencesSetsStoredProcedure selectStoredProcedureObject = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                RADStudioObjectLibrary.BusinessObjects.ReferencesSets businessObject = null;
+                ObjectLibrary.BusinessObjects.ReferencesSets businessObject = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.ReferencesSets != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.ReferencesSets != null)
                 {
-                    businessObject = (RADStudioObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
+                    businessObject = (ObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
                 }
 
                 // This is the only place the procedure is created, so a missing connection leaves
@@ -128,14 +128,14 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject FindReferencesSets(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorphicObject = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.ReferencesSets businessObject = null;
-            RADStudioDataAccessComponent.StoredProcedureManager.FetchProcedures.FindReferencesSetsStoredProcedure selectStoredProcedureObject = null;
+            ObjectLibrary.BusinessObjects.ReferencesSets businessObject = null;
+            DataAccessComponent.StoredProcedureManager.FetchProcedures.FindReferencesSetsStoredProcedure selectStoredProcedureObject = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.ReferencesSets != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.ReferencesSets != null)
                 {
-                    RADStudioObjectLibrary.BusinessObjects.ReferencesSets parameterValueObject = (RADStudioObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
+                    ObjectLibrary.BusinessObjects.ReferencesSets parameterValueObject = (ObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
 
                     if (parameterValueObject != null)
                     {
@@ -168,16 +168,16 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject InsertReferencesSets(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorphicObject = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.ReferencesSets businessObject = null;
-            RADStudioDataAccessComponent.StoredProcedureManager.InsertProcedures.InsertReferencesSetsStoredProcedure insertStoredProcedureObject;
+            ObjectLibrary.BusinessObjects.ReferencesSets businessObject = null;
+            DataAccessComponent.StoredProcedureManager.InsertProcedures.InsertReferencesSetsStoredProcedure insertStoredProcedureObject;
 
             if (dataConnector != null && dataConnector.Connected)
             {
                 insertStoredProcedureObject = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.ReferencesSets != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.ReferencesSets != null)
                 {
-                    businessObject = (RADStudioObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
+                    businessObject = (ObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
 
                     if (businessObject != null)
                     {
@@ -208,16 +208,16 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject UpdateReferencesSets(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorphicObject = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.ReferencesSets businessObject = null;
-            RADStudioDataAccessComponent.StoredProcedureManager.UpdateProcedures.UpdateReferencesSetsStoredProcedure updateStoredProcedureObject;
+            ObjectLibrary.BusinessObjects.ReferencesSets businessObject = null;
+            DataAccessComponent.StoredProcedureManager.UpdateProcedures.UpdateReferencesSetsStoredProcedure updateStoredProcedureObject;
 
             if (dataConnector != null && dataConnector.Connected)
             {
                 updateStoredProcedureObject = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.ReferencesSets != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.ReferencesSets != null)
                 {
-                    businessObject = (RADStudioObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
+                    businessObject = (ObjectLibrary.BusinessObjects.ReferencesSets)parameters[0].ObjectValue;
 
                     if (businessObject != null)
                     {

@@ -1,8 +1,8 @@
 using System;
 using RADStudioApplicationLogicComponent.DataBridge;
-using RADStudioDataAccessComponent.DataManager;
-using RADStudioDataAccessComponent.DataManager.Writers;
-using RADStudioObjectLibrary.BusinessObjects;
+using DataAccessComponent.DataManager;
+using DataAccessComponent.DataManager.Writers;
+using ObjectLibrary.BusinessObjects;
 
 namespace RADStudioApplicationLogicComponent.DataOperations
 {
@@ -37,13 +37,13 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                RADStudioDataAccessComponent.StoredProcedureManager.DeleteProcedures.DeleteTablesStoredProcedure deleteStoredProcedureObject = null;
+                DataAccessComponent.StoredProcedureManager.DeleteProcedures.DeleteTablesStoredProcedure deleteStoredProcedureObject = null;
 
                 // Only a Tables value yields a procedure. A null value or any other type leaves
                 // deleteStoredProcedureObject null, and nothing is deleted.
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Tables != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Tables != null)
                 {
-                    RADStudioObjectLibrary.BusinessObjects.Tables businessObject = (RADStudioObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
+                    ObjectLibrary.BusinessObjects.Tables businessObject = (ObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
 
                     if (businessObject != null)
                     {
@@ -85,16 +85,16 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject FetchAll(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorphicObject = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.TablesCollection collection = null;
-            RADStudioDataAccessComponent.StoredProcedureManager.FetchProcedures.FetchAllTablesStoredProcedure selectStoredProcedureObject = null;
+            ObjectLibrary.BusinessObjects.TablesCollection collection = null;
+            DataAccessComponent.StoredProcedureManager.FetchProcedures.FetchAllTablesStoredProcedure selectStoredProcedureObject = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                RADStudioObjectLibrary.BusinessObjects.Tables businessObject = null;
+                ObjectLibrary.BusinessObjects.Tables businessObject = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Tables != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Tables != null)
                 {
-                    businessObject = (RADStudioObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
+                    businessObject = (ObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
                 }
 
                 // The procedure is built only while connected. Otherwise
@@ -128,14 +128,14 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject FindTables(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorphicObject = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.Tables businessObject = null;
-            RADStudioDataAccessComponent.StoredProcedureManager.FetchProcedures.FindTablesStoredProcedure selectStoredProcedureObject = null;
+            ObjectLibrary.BusinessObjects.Tables businessObject = null;
+            DataAccessComponent.StoredProcedureManager.FetchProcedures.FindTablesStoredProcedure selectStoredProcedureObject = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Tables != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Tables != null)
                 {
-                    RADStudioObjectLibrary.BusinessObjects.Tables parameterValueObject = (RADStudioObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
+                    ObjectLibrary.BusinessObjects.Tables parameterValueObject = (ObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
 
                     if (parameterValueObject != null)
                     {
@@ -168,16 +168,16 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject InsertTables(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorphicObject = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.Tables businessObject = null;
-            RADStudioDataAccessComponent.StoredProcedureManager.InsertProcedures.InsertTablesStoredProcedure insertStoredProcedureObject;
+            ObjectLibrary.BusinessObjects.Tables businessObject = null;
+            DataAccessComponent.StoredProcedureManager.InsertProcedures.InsertTablesStoredProcedure insertStoredProcedureObject;
 
             if (dataConnector != null && dataConnector.Connected)
             {
                 insertStoredProcedureObject = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Tables != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Tables != null)
                 {
-                    businessObject = (RADStudioObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
+                    businessObject = (ObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
 
                     if (businessObject != null)
                     {
@@ -208,16 +208,16 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         internal PolymorphicObject UpdateTables(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
             PolymorphicObject polymorphicObject = new PolymorphicObject();
-            RADStudioObjectLibrary.BusinessObjects.Tables businessObject = null;
-            RADStudioDataAccessComponent.StoredProcedureManager.UpdateProcedures.UpdateTablesStoredProcedure updateStoredProcedureObject;
+            ObjectLibrary.BusinessObjects.Tables businessObject = null;
+            DataAccessComponent.StoredProcedureManager.UpdateProcedures.UpdateTablesStoredProcedure updateStoredProcedureObject;
 
             if (dataConnector != null && dataConnector.Connected)
             {
                 updateStoredProcedureObject = null;
 
-                if (parameters[0].ObjectValue as RADStudioObjectLibrary.BusinessObjects.Tables != null)
+                if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Tables != null)
                 {
-                    businessObject = (RADStudioObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
+                    businessObject = (ObjectLibrary.BusinessObjects.Tables)parameters[0].ObjectValue;
 
                     if (businessObject != null)
                     {

@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.DeleteProcedures
+{
+    public class DeleteDatabaseTypesStoredProcedure : StoredProcedure
+    {
+        public DeleteDatabaseTypesStoredProcedure()
+        {
+            ProcedureName = "DatabaseTypes_Delete";
+            TableName = "DatabaseTypes";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.FetchProcedures
+{
+    public class FindFieldsStoredProcedure : StoredProcedure
+    {
+        public FindFieldsStoredProcedure()
+        {
+            ProcedureName = "Fields_Find";
+            TableName = "Fields";
+        }
+    }
+}

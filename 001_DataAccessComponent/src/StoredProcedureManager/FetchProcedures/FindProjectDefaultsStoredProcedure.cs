@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.FetchProcedures
+{
+    public class FindProjectDefaultsStoredProcedure : StoredProcedure
+    {
+        public FindProjectDefaultsStoredProcedure()
+        {
+            ProcedureName = "ProjectDefaults_Find";
+            TableName = "ProjectDefaults";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.FetchProcedures
+{
+    public class FindReferencesSetsStoredProcedure : StoredProcedure
+    {
+        public FindReferencesSetsStoredProcedure()
+        {
+            ProcedureName = "ReferencesSets_Find";
+            TableName = "ReferencesSets";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.InsertProcedures
+{
+    public class InsertDatabaseTypesStoredProcedure : StoredProcedure
+    {
+        public InsertDatabaseTypesStoredProcedure()
+        {
+            ProcedureName = "DatabaseTypes_Insert";
+            TableName = "DatabaseTypes";
+        }
+    }
+}

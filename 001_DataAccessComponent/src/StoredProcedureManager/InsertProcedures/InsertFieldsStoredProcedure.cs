@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.InsertProcedures
+{
+    public class InsertFieldsStoredProcedure : StoredProcedure
+    {
+        public InsertFieldsStoredProcedure()
+        {
+            ProcedureName = "Fields_Insert";
+            TableName = "Fields";
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.InsertProcedures
+{
+    public class InsertProjectDefaultsStoredProcedure : StoredProcedure
+    {
+        public InsertProjectDefaultsStoredProcedure()
+        {
+            ProcedureName = "ProjectDefaults_Insert";
+            TableName = "ProjectDefaults";
+        }
+    }
+}

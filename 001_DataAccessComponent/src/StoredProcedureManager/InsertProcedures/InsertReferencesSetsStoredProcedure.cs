@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.InsertProcedures
+{
+    public class InsertReferencesSetsStoredProcedure : StoredProcedure
+    {
+        public InsertReferencesSetsStoredProcedure()
+        {
+            ProcedureName = "ReferencesSets_Insert";
+            TableName = "ReferencesSets";
+        }
+    }
+}

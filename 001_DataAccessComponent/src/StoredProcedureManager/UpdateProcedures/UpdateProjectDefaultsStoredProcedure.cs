@@ -1,0 +1,11 @@
+namespace DataAccessComponent.StoredProcedureManager.UpdateProcedures
+{
+    public class UpdateProjectDefaultsStoredProcedure : StoredProcedure
+    {
+        public UpdateProjectDefaultsStoredProcedure()
+        {
+            ProcedureName = "ProjectDefaults_Update";
+            TableName = "ProjectDefaults";
+        }
+    }
+}

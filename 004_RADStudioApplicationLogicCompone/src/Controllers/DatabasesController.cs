@@ -1,0 +1,19 @@
+using RADStudioApplicationLogicComponent.Logging;
+
+namespace RADStudioApplicationLogicComponent.Controllers
+{
+    /// <summary>
+    /// Made by the ControllerManager; it has no operations yet.
+    /// </summary>
+    public class DatabasesController
+    {
+        private ErrorHandler errorProcessor;
+        private ApplicationController appController;
+
+        public DatabasesController(ErrorHandler errorProcessorArg, ApplicationController appControllerArg)
+        {
+            this.errorProcessor = errorProcessorArg;
+            this.appController = appControllerArg;
+        }
+    }
+}
