@@ -6,14 +6,14 @@ using ObjectLibrary.BusinessObjects;
 using ObjectLibrary.Parsers;
 using Xunit;
 
-namespace DataAccessComponent.Tests
+namespace DataAccessTests
 {
     /// <summary>
     /// Insert, find, update, fetch all and delete through DataManager on MariaDB, one test per definition entity.
     /// </summary>
     public class DefinitionManagersTests
     {
-        private readonly DataManager.DataManager dataManager = new DataManager.DataManager();
+        private readonly DataManager dataManager = new DataManager();
         private readonly DataConnector connector;
 
         public DefinitionManagersTests()

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Client.ClientUtil;
-
 using ObjectLibrary.BusinessObjects;
 
 namespace Client.Controls
@@ -18,7 +16,7 @@ namespace Client.Controls
         #region Attributes
         private Login selectedLogin;
         /// <summary>
-        /// Serialized copy of the login as it was given to Setup.
+        /// Set by the LoginControlPanel designer; Cancel reloads the boxes from the login itself.
         /// </summary>
         private byte[] initialLogin;
 
@@ -104,7 +102,6 @@ namespace Client.Controls
         public void Setup(Login login)
         {
             SelectedLogin = login;
-            InitialLogin = SerializationManager.SerializeObject(login);
 
             string loginName = "";
             string password = "";
