@@ -15,6 +15,14 @@ namespace RalteRel.Tests
         }
 
         [Fact]
+        public void TextWithAccentedLettersComesBackUnchanged()
+        {
+            string encrypted = CryptographyManager.EncryptString("Café Zürich", "pw");
+
+            Assert.Equal("Café Zürich", CryptographyManager.DecryptString(encrypted, "pw"));
+        }
+
+        [Fact]
         public void DecryptWithAnotherPasswordGivesNoPlainText()
         {
             string encrypted = CryptographyManager.EncryptString("hello", "pw");

@@ -73,6 +73,7 @@ namespace RalteRel.Tests
                 encrypt.PerformClick();
                 Assert.True(copy.Enabled);
 
+                Assert.False(Get<Button>(form, "DecryptCopyButton").Enabled);
                 Get<TextBox>(form, "StringToDecryptTextBox").Text = "abc";
                 Get<TextBox>(form, "StringDecryptionPasswordTextBox").Text = "";
                 Assert.False(Get<Button>(form, "DecryptButton").Enabled);

@@ -23,7 +23,7 @@ namespace RalteRel.Cryptography
           TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
           tripleDes.Key = key;
           tripleDes.Mode = CipherMode.ECB;
-          byte[] stringArray = System.Text.Encoding.ASCII.GetBytes(stringToEncrypt);
+          byte[] stringArray = System.Text.Encoding.UTF8.GetBytes(stringToEncrypt);
 
           encryptedString = (Convert.ToBase64String(tripleDes.CreateEncryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
         }
@@ -54,7 +54,7 @@ namespace RalteRel.Cryptography
           TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
           tripleDes.Key = key;
           tripleDes.Mode = CipherMode.ECB;
-          byte[] stringArray = System.Text.Encoding.ASCII.GetBytes(stringToEncrypt);
+          byte[] stringArray = System.Text.Encoding.UTF8.GetBytes(stringToEncrypt);
 
           encryptedString = (Convert.ToBase64String(tripleDes.CreateEncryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
         }
@@ -80,7 +80,7 @@ namespace RalteRel.Cryptography
         tripleDes.Mode = CipherMode.ECB;
         byte[] stringArray = Convert.FromBase64String(stringToDecrypt);
 
-        decryptedString = (System.Text.ASCIIEncoding.ASCII.GetString(tripleDes.CreateDecryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
+        decryptedString = (System.Text.Encoding.UTF8.GetString(tripleDes.CreateDecryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
       }
       catch
       { }
@@ -108,7 +108,7 @@ namespace RalteRel.Cryptography
         tripleDes.Mode = CipherMode.ECB;
         byte[] stringArray = Convert.FromBase64String(stringToDecrypt);
 
-        decryptedString = (System.Text.ASCIIEncoding.ASCII.GetString(tripleDes.CreateDecryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
+        decryptedString = (System.Text.Encoding.UTF8.GetString(tripleDes.CreateDecryptor().TransformFinalBlock(stringArray, 0, stringArray.Length)));
       }
       catch
       { }
