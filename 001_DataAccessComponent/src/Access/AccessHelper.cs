@@ -95,9 +95,6 @@ namespace DataAccessComponent.Access
         private static void SetParameters(OleDbCommand command,
                                      SqlParameter[] parameters)
         {
-            string shortDateStr = "";
-            string shortTimeStr = "";
-            string dateTimeStr = "";
             DateTime parseDateTime;
 
             // With a null array, nothing is cleared or added.
@@ -125,36 +122,23 @@ namespace DataAccessComponent.Access
                                          parameter.ParameterName,
                                          parameter.Value);
 
-                        // Date values are sent as text in the current culture's short date and
-                        // short time formats, which drops the seconds. For example, 14:30:45
-                        // becomes 14:30 where the short time format is 24-hour.
+                        // Date values are sent as a typed Date, not as text, so the seconds are kept
+                        // and no culture's date format can swap the day and month.
                         if (parameter.DbType == DbType.DateTime)
                         {
                             if (parameter.Value != null)
                             {
-                                shortDateStr = "";
-                                shortTimeStr = "";
-                                dateTimeStr = "";
-
                                 try
                                 {
                                     parseDateTime
                                     = DateTime.Parse(parameter.Value.ToString());
-                                    shortDateStr =
-                                    parseDateTime.ToShortDateString();
-                                    shortTimeStr =
-                                    parseDateTime.ToShortTimeString();
-                                    dateTimeStr = shortDateStr + " " + shortTimeStr;
+                                    oleDbParameter = new OleDbParameter(parameter.ParameterName, OleDbType.Date);
+                                    oleDbParameter.Value = parseDateTime;
                                 }
                                 catch
                                 {
                                 }
-                                // If parsing failed, dateTimeStr stays empty and the parameter
-                                // keeps the raw value set above.
-                                if (!String.IsNullOrEmpty(dateTimeStr))
-                                {
-                                    oleDbParameter = new OleDbParameter(parameter.ParameterName, dateTimeStr);
-                                }
+                                // If parsing failed, the parameter keeps the raw value set above.
                             }
                         }
                     }
