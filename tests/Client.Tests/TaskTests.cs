@@ -143,5 +143,17 @@ namespace Client.Tests
                 Assert.Null(mainForm.SelectedTask);
             }
         }
+
+        [Fact]
+        public void GraphValueFillsThePanelInProportionToMaximum()
+        {
+            using (GraphControl graph = new GraphControl())
+            {
+                graph.Maximum = 200;
+                graph.GraphValue = 100;
+
+                Assert.Equal(Ui.Get<Panel>(graph, "EmptyPanel").Width / 2, Ui.Get<PictureBox>(graph, "ValuePictureBox").Width);
+            }
+        }
     }
 }

@@ -22,11 +22,11 @@ namespace Client.Controls
 
 
 		/// <summary>
-		/// Integer division runs first: a width of 800 gives 8 px per percent, so 50 gives 400 px.
+		/// Scales the panel width by the percent: a width of 800 and 50 give 400 px.
 		/// </summary>
 		internal void DrawGraph (int completedMilestonePercent)
 		{
-			ValuePictureBox.Width = EmptyPanel.Width / 100 * completedMilestonePercent;
+			ValuePictureBox.Width = EmptyPanel.Width * completedMilestonePercent / 100;
 			this.Refresh();
 		} // DrawGraph ()
 
@@ -37,8 +37,8 @@ namespace Client.Controls
 		
 		
 		/// <summary>
-		/// Integer math: with Maximum 20 and GraphValue 5, 100 / 20 * 5 gives 25 px. A Maximum of 0
-		/// or less leaves the bar empty.
+		/// Scales the panel width by GraphValue / Maximum: with Maximum 20 and GraphValue 5 the bar
+		/// fills a quarter of the panel. A Maximum of 0 or less leaves the bar empty.
 		/// </summary>
 		private void ShowGraph ()
 		{
@@ -46,7 +46,7 @@ namespace Client.Controls
 
 			if (Maximum > 0)
 			{
-				valueWidth = 100 / Maximum * GraphValue;
+				valueWidth = EmptyPanel.Width * GraphValue / Maximum;
 			}
 			ValuePictureBox.Width = valueWidth;
 		} // ShowGraph ()
@@ -66,7 +66,11 @@ namespace Client.Controls
 		public int Maximum
 		{
 			get { return maximum; }
-			set { maximum = value; }
+			set
+			{
+				maximum = value;
+				ShowGraph ();
+			}
 		} // Maximum ()
 
 

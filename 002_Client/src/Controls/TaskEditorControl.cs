@@ -111,11 +111,15 @@ namespace Client.Controls
                 bool enableMilestoneInformation = SelectedTask.IsMilestone;
                 PercentageLabel.Visible = enableMilestoneInformation;
                 MilestonePercentUpDown.Visible = enableMilestoneInformation;
-                // Unchecking resets the stored percent to 0; the up-down keeps its value, so
-                // rechecking leaves the percent at 0 until the up-down changes.
+                // Unchecking resets the stored percent to 0; rechecking takes the percent the
+                // up-down still shows.
                 if (SelectedTask.IsMilestone == false)
                 {
                     SelectedTask.MilestonePercent = 0;
+                }
+                else
+                {
+                    SelectedTask.MilestonePercent = (int)MilestonePercentUpDown.Value;
                 }
 
                 UIEnable();

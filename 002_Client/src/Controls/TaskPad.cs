@@ -140,7 +140,7 @@ namespace Client.Controls
 
 		/// <summary>
 		/// Converts a task's index to a 1-based page of five: index 0 to 4 gives page 1, and index
-		/// 5 gives page 2. Returns 0 for a null task or no task list.
+		/// 5 gives page 2. Returns 0 for a null task, no task list or a task not in the list.
 		/// </summary>
 		private int FindPageNumber (Task task)
 		{
@@ -155,11 +155,11 @@ namespace Client.Controls
 				{
 					taskIndex = Tasks.GetIndex(task.TaskID);
 	
-					do
+					while (taskIndex >= 0)
 					{
 						pageNumber ++;
 						taskIndex -= 5;
-					} while (taskIndex >= 0);
+					}
 				}
 			}
 			return pageNumber;
