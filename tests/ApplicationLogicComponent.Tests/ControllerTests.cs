@@ -114,16 +114,18 @@ namespace ApplicationLogicComponent.Tests
         {
             foreach (string name in ControllerNames)
             {
-                ApplicationController appController = new ApplicationController();
-                appController.DataManager.DataConnector.Connected = false;
-                object controller = Controller(appController, name);
-                bool hasDelete = controller.GetType().GetMethod("Delete") != null;
-                if (!hasDelete) continue;
-                object item = Activator.CreateInstance(controller.GetType().GetMethod("Delete").GetParameters()[0].ParameterType);
+                foreach (string method in new[] { "Delete", "FetchAll", "Find", "Insert", "Update" })
+                {
+                    ApplicationController appController = new ApplicationController();
+                    appController.DataManager.DataConnector.Connected = false;
+                    MethodInfo info = Controller(appController, name).GetType().GetMethod(method);
+                    if (info == null) continue;
+                    object item = Activator.CreateInstance(info.GetParameters()[0].ParameterType);
 
-                Assert.False((bool)Call(controller, "Delete", item));
-                Assert.Null(Call(controller, "FetchAll", item));
-                Assert.Contains("not available", appController.Exception.Message);
+                    object result = info.Invoke(Controller(appController, name), new[] { item });
+                    Assert.True(result == null || false.Equals(result) || (-1).Equals(result), name + "." + method + " gave " + result);
+                    Assert.Contains("not available", appController.Exception.Message);
+                }
             }
         }
 

@@ -91,7 +91,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                         dataOperation,
                         parameters);
 
-                    if (polymorph != null)
+                    if (polymorph != null && polymorph.Boolean != null)
                     {
                         if (polymorph.Boolean.Value == RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.True)
                         {

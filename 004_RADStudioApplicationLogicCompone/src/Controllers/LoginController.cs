@@ -43,7 +43,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
 					ApplicationController.DataOperationMethod method = new ApplicationController.DataOperationMethod(AppController.DataBridge.DataOperations.LoginMethods.DeleteLogin);
 					PolymorphicObjectCollection parameters = CreateLoginParameter(tempLogin);
 					PolymorphicObject obj = AppController.DataBridge.PerformDataOperation(methodName, namespaceName, method, parameters);
-					if (obj != null)
+					if (obj != null && obj.Boolean != null)
 					{
 						if (obj.Boolean.Value == NullableBooleanEnum.True)
 							Deleted = true;

@@ -84,10 +84,8 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObject polyResult = AppController.DataBridge.PerformDataOperation(methodName,
                         className, dataOperationMethod, parameterValues);
 
-                    if(polyResult != null)
+                    if(polyResult != null && polyResult.Boolean != null)
                     {
-                        // Unlike Update, Boolean is not null-checked here, so a result without one
-                        // throws and is logged, still returning false.
                         if(polyResult.Boolean.Value == DataBridge.NullableBooleanEnum.True)
                         {
                             returnValue = true;

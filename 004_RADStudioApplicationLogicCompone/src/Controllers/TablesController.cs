@@ -53,11 +53,8 @@ namespace RADStudioApplicationLogicComponent.Controllers
 					ApplicationController.DataOperationMethod method = new ApplicationController.DataOperationMethod(AppController.DataBridge.DataOperations.TablesMethods.DeleteTables);
 					PolymorphicObjectCollection parameters = CreateTablesParameter(tempTables);
 					PolymorphicObject obj = AppController.DataBridge.PerformDataOperation(methodName, namespaceName, method, parameters);
-					if (obj != null)
+					if (obj != null && obj.Boolean != null)
 					{
-						// Unlike Update, this does not check Boolean for null first. A result with
-						// no Boolean set throws here, and the catch turns that into a logged
-						// false.
 						if (obj.Boolean.Value == NullableBooleanEnum.True)
 							Deleted = true;
 					}

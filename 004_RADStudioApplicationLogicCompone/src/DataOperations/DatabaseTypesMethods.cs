@@ -100,9 +100,8 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 		}
 		
 		/// <summary>
-		/// Without a live connection this returns an empty result rather than throwing. The
-		/// exception below fires only when parameters[0] is not a DatabaseTypes, despite its
-		/// message.
+		/// Throws when the connector is null or not connected; a first parameter of another type
+		/// leaves ObjectValue unset.
 		/// </summary>
 		internal PolymorphicObject FindDatabaseTypes(PolymorphicObjectCollection parameters, DataConnector dataConnector)
 		{
@@ -128,16 +127,16 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 						}
 					}
 				}
-				else
-				{
-					throw new Exception("The database connection is not available.");
-				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return obj;
 		}
 		
 		/// <summary>
-		/// The connection check works the same way as in FindDatabaseTypes. An empty result leaves
+		/// Throws when the connector is null or not connected. An empty result leaves
 		/// IntegerValue unset, and the caller reads it as the inserted id.
 		/// </summary>
 		internal PolymorphicObject InsertDatabaseTypes(PolymorphicObjectCollection parameters, DataConnector dataConnector)
@@ -161,17 +160,17 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 						obj.IntegerValue = DataManager.DatabaseTypesManager.InsertDatabaseTypes(procedure, dataConnector);
 					}
 				}
-				else
-				{
-					throw new Exception("The database connection is not available.");
-				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return obj;
 		}
 		
 		/// <summary>
-		/// Without a live connection, or when the argument is not a DatabaseTypes, this returns an
-		/// object with no Boolean. The exception fires only when no procedure could be built.
+		/// Throws when the connector is null or not connected. If the argument is not a
+		/// DatabaseTypes, the returned object has no Boolean set.
 		/// </summary>
 		internal PolymorphicObject UpdateDatabaseTypes(PolymorphicObjectCollection parameters, DataConnector dataConnector)
 		{
@@ -201,11 +200,11 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 							obj.Boolean.Value = NullableBooleanEnum.False;
 						}
 					}
-					else
-					{
-						throw new Exception("The database connection is not available.");
-					}
 				}
+			}
+			else
+			{
+				throw new Exception("The database connection is not available.");
 			}
 			return obj;
 		}

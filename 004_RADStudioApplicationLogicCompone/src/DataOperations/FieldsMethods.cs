@@ -139,8 +139,8 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         }
 
         /// <summary>
-        /// Unlike DeleteFields, a null or disconnected connector returns an empty result here
-        /// instead of throwing.
+        /// As in DeleteFields, a null or disconnected connector throws. A first parameter of
+        /// another type leaves ObjectValue unset.
         /// </summary>
         internal PolymorphicObject FindFields(PolymorphicObjectCollection parameters, DataConnector dataConnector)
         {
@@ -173,10 +173,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                         }
                     }
                 }
-                else
-                {
-                    throw new Exception("The database connection is not available.");
-                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
             return polymorph;
         }
@@ -208,10 +208,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                         polymorph.IntegerValue = this.DataManager.FieldsManager.InsertFields(spTransaction, dataConnector);
                     }
                 }
-                else
-                {
-                    throw new Exception("The database connection is not available.");
-                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
             return polymorph;
         }
@@ -252,11 +252,11 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                             polymorph.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.False;
                         }
                     }
-                    else
-                    {
-                        throw new Exception("The database connection is not available.");
-                    }
                 }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorph;

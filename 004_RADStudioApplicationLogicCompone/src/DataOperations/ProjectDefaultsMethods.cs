@@ -105,9 +105,9 @@ namespace RADStudioApplicationLogicComponent.DataOperations {
 							returnValue.ObjectValue = (ProjectDefaults)projectdefaultsReturnValue;
 						}
 					}
-				} else {
-					throw new System.Exception("The database connection is not available.");
 				}
+			} else {
+				throw new System.Exception("The database connection is not available.");
 			}
 			return returnValue;
 		}	
@@ -129,9 +129,9 @@ namespace RADStudioApplicationLogicComponent.DataOperations {
 						if (sqlStatement != null) {
 							returnValue.IntegerValue = DataManager.ProjectDefaultsManager.InsertProjectDefaults(sqlStatement, dataConnector);
 						}
-					} else {
-						throw new System.Exception("The database connection is not available.");
 					}
+				} else {
+					throw new System.Exception("The database connection is not available.");
 				}
 			return returnValue;
 		}	
@@ -158,10 +158,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations {
 						} else {
 							returnValue.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.False;
 						}
-					} else {
-						throw new System.Exception("The database connection is not available.");
 					}
 				}
+			} else {
+				throw new System.Exception("The database connection is not available.");
 			}	
 			return returnValue;
 		}

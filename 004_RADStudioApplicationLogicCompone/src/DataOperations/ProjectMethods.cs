@@ -52,10 +52,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                         }
                     }
                 }
-                else
-                {
-                    throw new Exception("The database connection is not available.");
-                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;
@@ -88,10 +88,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                         polymorphicObject.IntegerValue = this.DataManager.ProjectManager.InsertProject(insertStoredProcedureObject, dataConnector);
                     }
                 }
-                else
-                {
-                    throw new Exception("The database connection is not available.");
-                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;
@@ -134,11 +134,11 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                             polymorphicObject.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.False;
                         }
                     }
-                    else
-                    {
-                        throw new Exception("The database connection is not available.");
-                    }
                 }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;

@@ -152,10 +152,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                         }
                     }
                 }
-                else
-                {
-                    throw new Exception("The database connection is not available.");
-                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;
@@ -191,10 +191,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                         polymorphicObject.IntegerValue = this.DataManager.TablesManager.InsertTables(insertStoredProcedureObject, dataConnector);
                     }
                 }
-                else
-                {
-                    throw new Exception("The database connection is not available.");
-                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;
@@ -239,11 +239,11 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                             polymorphicObject.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.False;
                         }
                     }
-                    else
-                    {
-                        throw new Exception("The database connection is not available.");
-                    }
                 }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;

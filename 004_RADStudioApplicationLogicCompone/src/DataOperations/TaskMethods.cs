@@ -135,10 +135,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                         }
                     }
                 }
-                else
-                {
-                    throw new Exception("The database connection is not available.");
-                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;
@@ -171,10 +171,10 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                         polymorphicObject.IntegerValue = this.DataManager.TaskManager.InsertTask(insertStoredProcedureObject, dataConnector);
                     }
                 }
-                else
-                {
-                    throw new Exception("The database connection is not available.");
-                }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;
@@ -217,11 +217,11 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                             polymorphicObject.Boolean.Value = RADStudioApplicationLogicComponent.DataBridge.NullableBooleanEnum.False;
                         }
                     }
-                    else
-                    {
-                        throw new Exception("The database connection is not available.");
-                    }
                 }
+            }
+            else
+            {
+                throw new Exception("The database connection is not available.");
             }
 
             return polymorphicObject;
