@@ -25,11 +25,9 @@ namespace JalroRo
             {
                 StringBuilder sb = new StringBuilder("Delete From [");
                 sb.Append(dataTable.Name);
-                sb.Append("] Where ");
-                // The key name is left unbracketed here, unlike the find and where clauses, so a
-                // key name with spaces would not parse.
+                sb.Append("] Where [");
                 sb.Append(dataTable.PrimaryKey.FieldName);
-                sb.Append(" = @");
+                sb.Append("] = @");
                 sb.Append(dataTable.PrimaryKey.FieldName);
 
                 deleteSQL = sb.ToString();
@@ -161,10 +159,9 @@ namespace JalroRo
                 string fieldList = procWriter.CreateFieldList(dataTable, allFields, true);
 
                 sb.Append(fieldList);
-                sb.Append(" From ");
-                // The table name is not bracketed here, so a name containing spaces would break
-                // the From clause.
+                sb.Append(" From [");
                 sb.Append(dataTable.Name);
+                sb.Append("]");
 
                 selectSQL = sb.ToString();
             }
@@ -176,19 +173,19 @@ namespace JalroRo
         {
             string updateSQL = "";
 
-            if (dataTable != null)
+            // Like delete and find, update needs a primary key for its Where clause and returns
+            // empty without one.
+            if (dataTable != null && dataTable.HasPrimaryKey)
             {
                 MiveRenProcedureWriter procWriter = new MiveRenProcedureWriter();
                 procWriter.IgnoreFields = new IgnoreAsParameterFieldCollection();
 
                 //Build Update Query
                 //Update [table name] Field = @Field
-                //Where [table name.keyfield]=@keyfield
+                //Where [table name].[keyfield]=@keyfield
 
                 string fieldValuePairs = CreateFieldValuePairs(dataTable);
 
-                // CreateWhereClause does not check for a null table or a missing key, so an update
-                // on a keyless table fails here.
                 string whereClause = CreateWhereClause(dataTable);
 
                 StringBuilder sb = new StringBuilder();
@@ -207,10 +204,10 @@ namespace JalroRo
             string whereClause = "";
 
             // Qualifies the key with the table name, giving for table Orders and key Id: "Where
-            // [Orders.Id] = @Id".
+            // [Orders].[Id] = @Id".
             StringBuilder sb = new StringBuilder("Where [");
             sb.Append(dataTable.Name);
-            sb.Append(".");
+            sb.Append("].[");
             sb.Append(dataTable.PrimaryKey.FieldName);
             sb.Append("] = @");
             sb.Append(dataTable.PrimaryKey.FieldName);

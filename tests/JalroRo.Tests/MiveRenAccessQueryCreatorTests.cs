@@ -20,23 +20,23 @@ namespace JalroRo.Tests
         [Fact]
         public void DeleteTargetsTheRowByItsKey()
         {
-            Assert.Equal("Delete From [Customer] Where CustomerID = @CustomerID",
+            Assert.Equal("Delete From [Customer] Where [CustomerID] = @CustomerID",
                 MiveRenAccessQueryCreator.CreateDeleteQueryText(Customer()));
         }
 
         [Fact]
         public void FetchAllAndSelectListEveryFieldOrLeaveTheKeyOut()
         {
-            Assert.Equal("Select [CustomerID], [Name], [City] From Customer",
+            Assert.Equal("Select [CustomerID], [Name], [City] From [Customer]",
                 MiveRenAccessQueryCreator.CreateFetchAllQueryText(Customer()));
-            Assert.Equal("Select [Name], [City] From Customer",
+            Assert.Equal("Select [Name], [City] From [Customer]",
                 MiveRenAccessQueryCreator.CreateSelectSQL(Customer(), false));
         }
 
         [Fact]
         public void FindSelectsEveryFieldWhereTheKeyMatches()
         {
-            Assert.Equal("Select [CustomerID], [Name], [City] From Customer Where [CustomerID] = @CustomerID",
+            Assert.Equal("Select [CustomerID], [Name], [City] From [Customer] Where [CustomerID] = @CustomerID",
                 MiveRenAccessQueryCreator.CreateFindQueryText(Customer()));
         }
 
@@ -52,20 +52,21 @@ namespace JalroRo.Tests
         {
             Assert.Equal("Update [Customer] Set [Name] = @Name, [City] = @City",
                 MiveRenAccessQueryCreator.CreateFieldValuePairs(Customer()));
-            Assert.Equal("Where [Customer.CustomerID] = @CustomerID",
+            Assert.Equal("Where [Customer].[CustomerID] = @CustomerID",
                 MiveRenAccessQueryCreator.CreateWhereClause(Customer()));
-            Assert.Equal("Update [Customer] Set [Name] = @Name, [City] = @City" + NL + "Where [Customer.CustomerID] = @CustomerID",
+            Assert.Equal("Update [Customer] Set [Name] = @Name, [City] = @City" + NL + "Where [Customer].[CustomerID] = @CustomerID",
                 MiveRenAccessQueryCreator.CreateUpdateQueryText(Customer()));
         }
 
         [Fact]
-        public void TableWithoutKeyGivesNoDeleteOrFind()
+        public void TableWithoutKeyGivesNoDeleteFindOrUpdate()
         {
             DataTable table = new DataTable("Note");
             table.Fields.Add(new DataField("Text"));
 
             Assert.Equal("", MiveRenAccessQueryCreator.CreateDeleteQueryText(table));
             Assert.Equal("", MiveRenAccessQueryCreator.CreateFindQueryText(table));
+            Assert.Equal("", MiveRenAccessQueryCreator.CreateUpdateQueryText(table));
         }
 
         [Fact]
