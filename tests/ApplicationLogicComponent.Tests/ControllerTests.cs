@@ -118,11 +118,12 @@ namespace ApplicationLogicComponent.Tests
                 {
                     ApplicationController appController = new ApplicationController();
                     appController.DataManager.DataConnector.Connected = false;
-                    MethodInfo info = Controller(appController, name).GetType().GetMethod(method);
+                    object controller = Controller(appController, name);
+                    MethodInfo info = controller.GetType().GetMethod(method);
                     if (info == null) continue;
                     object item = Activator.CreateInstance(info.GetParameters()[0].ParameterType);
 
-                    object result = info.Invoke(Controller(appController, name), new[] { item });
+                    object result = info.Invoke(controller, new[] { item });
                     Assert.True(result == null || false.Equals(result) || (-1).Equals(result), name + "." + method + " gave " + result);
                     Assert.Contains("not available", appController.Exception.Message);
                 }
