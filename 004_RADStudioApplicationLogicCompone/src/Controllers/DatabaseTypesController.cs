@@ -54,13 +54,13 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// </summary>
         private PolymorphicObjectCollection CreateDatabaseTypesParameter(DatabaseTypes databaseTypes)
         {
-            PolymorphicObjectCollection garageCollection = new PolymorphicObjectCollection();
+            PolymorphicObjectCollection parameters = new PolymorphicObjectCollection();
 
             PolymorphicObject polymorph = new PolymorphicObject();
             polymorph.ObjectValue = databaseTypes;
-            garageCollection.Add(polymorph);
+            parameters.Add(polymorph);
 
-            return garageCollection;
+            return parameters;
         }
 
         #endregion
@@ -75,7 +75,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             bool success = false;
             string methodName = "DeleteDatabaseTypes";
             // The namespace is used as the log source, the same one FieldsController uses.
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -87,7 +87,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameters = CreateDatabaseTypesParameter(tempDatabaseTypes);
 
                     PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                        sourceClass,
+                        namespaceName,
                         dataOperation,
                         parameters);
 
@@ -104,7 +104,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return success;
@@ -119,7 +119,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             ObjectLibrary.BusinessObjects.DatabaseTypesCollection databaseTypesCollection = null;
             string methodName = "FetchAll";
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -127,7 +127,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                 PolymorphicObjectCollection parameters = CreateDatabaseTypesParameter(tempDatabaseTypes);
 
                 PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                    sourceClass,
+                    namespaceName,
                     dataOperation,
                     parameters);
 
@@ -142,7 +142,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return databaseTypesCollection;
@@ -157,7 +157,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             ObjectLibrary.BusinessObjects.DatabaseTypes databaseTypes = null;
             string methodName = "Find";
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -167,7 +167,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameters = CreateDatabaseTypesParameter(tempDatabaseTypes);
 
                     PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                        sourceClass,
+                        namespaceName,
                         dataOperation,
                         parameters);
 
@@ -181,7 +181,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return databaseTypes;
@@ -194,7 +194,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             // caught. Otherwise IntegerValue is returned unchecked.
             int id = -1;
             string methodName = "Insert";
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -204,7 +204,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameters = CreateDatabaseTypesParameter(databaseTypes);
 
                     PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                        sourceClass,
+                        namespaceName,
                         dataOperation,
                         parameters);
 
@@ -218,7 +218,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return id;
@@ -261,7 +261,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             bool success = false;
             string methodName = "Update";
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -271,7 +271,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameters = CreateDatabaseTypesParameter(databaseTypes);
 
                     PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                        sourceClass,
+                        namespaceName,
                         dataOperation,
                         parameters);
 
@@ -290,7 +290,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return success;

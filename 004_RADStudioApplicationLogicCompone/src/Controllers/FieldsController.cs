@@ -55,13 +55,13 @@ namespace RADStudioApplicationLogicComponent.Controllers
         /// </summary>
         private PolymorphicObjectCollection CreateFieldsParameter(Fields fields)
         {
-            PolymorphicObjectCollection garageCollection = new PolymorphicObjectCollection();
+            PolymorphicObjectCollection parameters = new PolymorphicObjectCollection();
 
             PolymorphicObject polymorph = new PolymorphicObject();
             polymorph.ObjectValue = fields;
-            garageCollection.Add(polymorph);
+            parameters.Add(polymorph);
 
-            return garageCollection;
+            return parameters;
         }
 
         #endregion
@@ -77,7 +77,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             string methodName = "DeleteFields";
             // This is the namespace rather than the class name, so both controllers log under the
             // same source.
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -89,7 +89,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameters = CreateFieldsParameter(tempFields);
 
                     PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                        sourceClass,
+                        namespaceName,
                         dataOperation,
                         parameters);
 
@@ -106,7 +106,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return success;
@@ -121,7 +121,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             ObjectLibrary.BusinessObjects.FieldsCollection fieldsCollection = null;
             string methodName = "FetchAll";
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -129,7 +129,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                 PolymorphicObjectCollection parameters = CreateFieldsParameter(tempFields);
 
                 PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                    sourceClass,
+                    namespaceName,
                     dataOperation,
                     parameters);
 
@@ -143,7 +143,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return fieldsCollection;
@@ -157,7 +157,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             ObjectLibrary.BusinessObjects.Fields fields = null;
             string methodName = "Find";
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -167,7 +167,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameters = CreateFieldsParameter(tempFields);
 
                     PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                        sourceClass,
+                        namespaceName,
                         dataOperation,
                         parameters);
 
@@ -181,7 +181,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return fields;
@@ -194,7 +194,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             // passed on as is, so Save checks for a positive id.
             int id = -1;
             string methodName = "Insert";
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -204,7 +204,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameters = CreateFieldsParameter(fields);
 
                     PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                        sourceClass,
+                        namespaceName,
                         dataOperation,
                         parameters);
 
@@ -218,7 +218,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return id;
@@ -261,7 +261,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             bool success = false;
             string methodName = "Update";
-            string sourceClass = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -271,7 +271,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameters = CreateFieldsParameter(fields);
 
                     PolymorphicObject polymorph = AppController.DataBridge.PerformDataOperation(methodName,
-                        sourceClass,
+                        namespaceName,
                         dataOperation,
                         parameters);
 
@@ -290,7 +290,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if (ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, sourceClass, exc);
+                    ErrorProcessor.LogError(methodName, namespaceName, exc);
                 }
             }
             return success;

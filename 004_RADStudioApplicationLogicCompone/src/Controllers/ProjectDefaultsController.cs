@@ -70,7 +70,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             // This name is passed to PerformDataOperation and to the error log, so it differs from
             // the public method name Delete.
             string methodName = "DeleteProjectDefaults";
-            string className = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -82,7 +82,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameterValues = CreateProjectDefaultsParameter(tempProjectDefaults);
 
                     PolymorphicObject polyResult = AppController.DataBridge.PerformDataOperation(methodName,
-                        className, dataOperationMethod, parameterValues);
+                        namespaceName, dataOperationMethod, parameterValues);
 
                     if(polyResult != null && polyResult.Boolean != null)
                     {
@@ -97,7 +97,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if(ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, className, e);
+                    ErrorProcessor.LogError(methodName, namespaceName, e);
                 }
             }
 
@@ -116,7 +116,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             ProjectDefaultsCollection returnValue = null;
             string methodName = "FetchAll";
-            string className = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -128,7 +128,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                 PolymorphicObjectCollection parameterValues = CreateProjectDefaultsParameter(tempProjectDefaults);
 
                 PolymorphicObject polyResult = AppController.DataBridge.PerformDataOperation(methodName,
-                    className, dataOperationMethod, parameterValues);
+                    namespaceName, dataOperationMethod, parameterValues);
 
                 if(polyResult != null)
                 {
@@ -144,7 +144,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if(ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, className, e);
+                    ErrorProcessor.LogError(methodName, namespaceName, e);
                 }
             }
 
@@ -163,7 +163,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             ProjectDefaults returnValue = null;
             string methodName = "Find";
-            string className = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -175,7 +175,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameterValues = CreateProjectDefaultsParameter(tempProjectDefaults);
 
                     PolymorphicObject polyResult = AppController.DataBridge.PerformDataOperation(methodName,
-                        className, dataOperationMethod, parameterValues);
+                        namespaceName, dataOperationMethod, parameterValues);
 
                     if(polyResult != null)
                     {
@@ -190,7 +190,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if(ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, className, e);
+                    ErrorProcessor.LogError(methodName, namespaceName, e);
                 }
             }
 
@@ -208,7 +208,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             // identity.
             int returnValue = -1; // Insertion failed.
             string methodName = "Insert";
-            string className = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -220,7 +220,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameterValues = CreateProjectDefaultsParameter(projectDefaults);
 
                     PolymorphicObject polyResult = AppController.DataBridge.PerformDataOperation(methodName,
-                        className, dataOperationMethod, parameterValues);
+                        namespaceName, dataOperationMethod, parameterValues);
 
                     if(polyResult != null)
                     {
@@ -234,7 +234,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if(ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, className, e);
+                    ErrorProcessor.LogError(methodName, namespaceName, e);
                 }
             }
 
@@ -291,7 +291,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
         {
             bool returnValue = false;
             string methodName = "Update";
-            string className = "RADStudioApplicationLogicComponent.Controllers";
+            string namespaceName = "RADStudioApplicationLogicComponent.Controllers";
 
             try
             {
@@ -303,7 +303,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
                     PolymorphicObjectCollection parameterValues = CreateProjectDefaultsParameter(projectDefaults);
 
                     PolymorphicObject polyResult = AppController.DataBridge.PerformDataOperation(methodName,
-                        className, dataOperationMethod, parameterValues);
+                        namespaceName, dataOperationMethod, parameterValues);
 
                     if(polyResult != null && polyResult.Boolean != null)
                     {
@@ -318,7 +318,7 @@ namespace RADStudioApplicationLogicComponent.Controllers
             {
                 if(ErrorProcessor != null)
                 {
-                    ErrorProcessor.LogError(methodName, className, e);
+                    ErrorProcessor.LogError(methodName, namespaceName, e);
                 }
             }
 

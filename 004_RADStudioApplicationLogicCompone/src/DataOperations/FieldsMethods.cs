@@ -58,23 +58,23 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                DeleteFieldsStoredProcedure spTransaction;
-                spTransaction = null;
+                DeleteFieldsStoredProcedure procedure;
+                procedure = null;
 
-                // The as test fails for both null and other types, which leaves spTransaction
+                // The as test fails for both null and other types, which leaves procedure
                 // null.
                 if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
                     ObjectLibrary.BusinessObjects.Fields fields = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
                     if (fields != null)
                     {
-                        spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateDeleteFieldsStoredProcedure(fields);
+                        procedure = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateDeleteFieldsStoredProcedure(fields);
                     }
                 }
 
-                if (spTransaction != null)
+                if (procedure != null)
                 {
-                    bool returnValue = this.DataManager.FieldsManager.DeleteFields(spTransaction, dataConnector);
+                    bool returnValue = this.DataManager.FieldsManager.DeleteFields(procedure, dataConnector);
 
                     // Boolean is created only after the procedure has run, so callers can tell
                     // "not attempted" (null) from "failed" (False).
@@ -105,7 +105,7 @@ namespace RADStudioApplicationLogicComponent.DataOperations
         {
             PolymorphicObject polymorph = new PolymorphicObject();
             ObjectLibrary.BusinessObjects.FieldsCollection fieldsCollection = null;
-            FetchAllFieldsStoredProcedure spTransaction = null;
+            FetchAllFieldsStoredProcedure procedure = null;
 
             if (dataConnector != null && dataConnector.Connected)
             {
@@ -117,12 +117,12 @@ namespace RADStudioApplicationLogicComponent.DataOperations
                     fields = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
                 }
 
-                spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFetchAllFieldsStoredProcedure(fields);
+                procedure = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFetchAllFieldsStoredProcedure(fields);
             }
 
-            if (spTransaction != null)
+            if (procedure != null)
             {
-                fieldsCollection = this.DataManager.FieldsManager.FetchAllFields(spTransaction, dataConnector);
+                fieldsCollection = this.DataManager.FieldsManager.FetchAllFields(procedure, dataConnector);
 
                 if (fieldsCollection != null)
                 {
@@ -149,21 +149,21 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                FindFieldsStoredProcedure spTransaction;
-                spTransaction = null;
+                FindFieldsStoredProcedure procedure;
+                procedure = null;
 
                 if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
-                    ObjectLibrary.BusinessObjects.Fields workSpec = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
+                    ObjectLibrary.BusinessObjects.Fields parameterValueObject = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
 
-                    if (workSpec != null)
+                    if (parameterValueObject != null)
                     {
-                        spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFindFieldsStoredProcedure(workSpec);
+                        procedure = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateFindFieldsStoredProcedure(parameterValueObject);
                     }
 
-                    if (spTransaction != null)
+                    if (procedure != null)
                     {
-                        fields = this.DataManager.FieldsManager.FindFields(spTransaction, dataConnector);
+                        fields = this.DataManager.FieldsManager.FindFields(procedure, dataConnector);
 
                         if (fields != null)
                         {
@@ -192,20 +192,20 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                InsertFieldsStoredProcedure spTransaction;
-                spTransaction = null;
+                InsertFieldsStoredProcedure procedure;
+                procedure = null;
 
                 if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
                     fields = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
                     if (fields != null)
                     {
-                        spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateInsertFieldsStoredProcedure(fields);
+                        procedure = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateInsertFieldsStoredProcedure(fields);
                     }
 
-                    if (spTransaction != null)
+                    if (procedure != null)
                     {
-                        polymorph.IntegerValue = this.DataManager.FieldsManager.InsertFields(spTransaction, dataConnector);
+                        polymorph.IntegerValue = this.DataManager.FieldsManager.InsertFields(procedure, dataConnector);
                     }
                 }
             }
@@ -227,20 +227,20 @@ namespace RADStudioApplicationLogicComponent.DataOperations
 
             if (dataConnector != null && dataConnector.Connected)
             {
-                UpdateFieldsStoredProcedure spTransaction;
-                spTransaction = null;
+                UpdateFieldsStoredProcedure procedure;
+                procedure = null;
 
                 if (parameters[0].ObjectValue as ObjectLibrary.BusinessObjects.Fields != null)
                 {
                     fields = (ObjectLibrary.BusinessObjects.Fields)parameters[0].ObjectValue;
                     if (fields != null)
                     {
-                        spTransaction = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateUpdateFieldsStoredProcedure(fields);
+                        procedure = DataAccessComponent.DataManager.Writers.FieldsWriterBase.CreateUpdateFieldsStoredProcedure(fields);
                     }
 
-                    if (spTransaction != null)
+                    if (procedure != null)
                     {
-                        bool returnValue = this.DataManager.FieldsManager.UpdateFields(spTransaction, dataConnector);
+                        bool returnValue = this.DataManager.FieldsManager.UpdateFields(procedure, dataConnector);
 
                         polymorph.Boolean = new RADStudioApplicationLogicComponent.DataBridge.NullableBoolean();
                         if (returnValue == true)

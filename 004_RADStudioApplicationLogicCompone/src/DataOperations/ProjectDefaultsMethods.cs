@@ -76,7 +76,7 @@ namespace RADStudioApplicationLogicComponent.DataOperations {
 				// A null result leaves ObjectValue unassigned, so callers must check it before
 				// casting to ProjectDefaultsCollection.
 				if (projectdefaultsReturnValue!=null) {
-					returnValue.ObjectValue = (ProjectDefaultsCollection)projectdefaultsReturnValue;
+					returnValue.ObjectValue = projectdefaultsReturnValue;
 				}
 			} else {
 				throw new System.Exception("The database connection is not available.");
@@ -102,7 +102,7 @@ namespace RADStudioApplicationLogicComponent.DataOperations {
 					if (sqlStatement != null) {
 						projectdefaultsReturnValue = DataManager.ProjectDefaultsManager.FindProjectDefaults(sqlStatement, dataConnector);
 						if (projectdefaultsReturnValue!=null) {
-							returnValue.ObjectValue = (ProjectDefaults)projectdefaultsReturnValue;
+							returnValue.ObjectValue = projectdefaultsReturnValue;
 						}
 					}
 				}
