@@ -170,8 +170,8 @@ namespace Client.Controls
         {
             get
             {
-                bool hasOperator = (ParentTaskControl != null);
-                return hasOperator;
+                bool hasParentTaskControl = (ParentTaskControl != null);
+                return hasParentTaskControl;
             }
         }
 

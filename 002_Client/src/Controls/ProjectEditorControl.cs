@@ -344,8 +344,8 @@ namespace Client.Controls
         {
             get
             {
-                bool hasInitialUser = (InitialProject != null);
-                return hasInitialUser;
+                bool hasInitialProject = (InitialProject != null);
+                return hasInitialProject;
             }
         }
 
@@ -380,8 +380,8 @@ namespace Client.Controls
         {
             get
             {
-                bool hasParentProjectDetailForm = (ParentProjectEditorForm != null);
-                return hasParentProjectDetailForm;
+                bool hasParentProjectEditorForm = (ParentProjectEditorForm != null);
+                return hasParentProjectEditorForm;
             }
         }
 

@@ -196,11 +196,11 @@ namespace Client.Controls
         /// </summary>
         private bool MoveDown() {
             bool success = false; 
-            Task subTask = null;
+            Task taskBelow = null;
             if(HasSelectedTask && HasParentMainForm && ParentMainForm.HasOpenProject) {
-                subTask = ParentMainForm.OpenProject.FindTaskBelow(SelectedTask);
-                if(subTask != null) {
-                    success = ParentMainForm.SwapRanks(SelectedTask, subTask);
+                taskBelow = ParentMainForm.OpenProject.FindTaskBelow(SelectedTask);
+                if(taskBelow != null) {
+                    success = ParentMainForm.SwapRanks(SelectedTask, taskBelow);
                 }
                 if (success) {
                     ParentMainForm.TaskUpdated(SelectedTask);
@@ -215,11 +215,11 @@ namespace Client.Controls
         /// </summary>
         private bool MoveUp() {
             bool success = false;
-            Task subTask = null;
+            Task taskAbove = null;
             if(HasSelectedTask && HasParentMainForm && ParentMainForm.HasOpenProject) {
-                subTask = ParentMainForm.OpenProject.FindTaskAbove(SelectedTask);
-                if(subTask != null) {
-                    success = ParentMainForm.SwapRanks(SelectedTask, subTask);
+                taskAbove = ParentMainForm.OpenProject.FindTaskAbove(SelectedTask);
+                if(taskAbove != null) {
+                    success = ParentMainForm.SwapRanks(SelectedTask, taskAbove);
                 }
                 if (success) {
                     ParentMainForm.TaskUpdated(SelectedTask);
@@ -281,7 +281,7 @@ namespace Client.Controls
             bool milestone = false;
             int milestonePercent = 0;
             bool milestonePercentVisible = false;
-            int priorityIndex = 0;
+            int priority = 0;
             string duedate = "";
 
             if (HasSelectedTask) {
@@ -290,7 +290,7 @@ namespace Client.Controls
                 complete = SelectedTask.IsComplete;
                 milestone = SelectedTask.IsMilestone;
                 milestonePercent = SelectedTask.MilestonePercent;
-                priorityIndex = FindPriorityIndex();
+                priority = FindPriority();
                 duedate = SelectedTask.Duedate.ToShortDateString();
                 milestonePercentVisible = SelectedTask.IsMilestone;
             }
@@ -300,18 +300,18 @@ namespace Client.Controls
             MilestonePercentUpDown.Value = milestonePercent;
             MilestonePercentUpDown.Visible = milestonePercentVisible;
             DuedateLabel.Text = duedate;
-            PriorityEditorControl.Priority = (ObjectLibrary.Enumerations.PriorityEnum)priorityIndex;
+            PriorityEditorControl.Priority = (ObjectLibrary.Enumerations.PriorityEnum)priority;
         }
 
         /// <summary>
         /// The stored Priority integer is used directly as the PriorityEnum value.
         /// </summary>
-        private int FindPriorityIndex() {
-            int index = 0;
+        private int FindPriority() {
+            int priority = 0;
             if (HasSelectedTask) {
-                index = SelectedTask.Priority;
+                priority = SelectedTask.Priority;
             }
-            return index;
+            return priority;
         }
         //Methods End
 

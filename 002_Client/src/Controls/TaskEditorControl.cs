@@ -285,11 +285,11 @@ namespace Client.Controls
             if (HasSelectedTask == true)
             {
                 int priority = SelectedTask.Priority;
-                if (priority >= 10000)
+                if (priority >= (int)PriorityEnum.Urgent)
                 {
                     index = 2;
                 }
-                else if (priority > 1000)
+                else if (priority > (int)PriorityEnum.Normal)
                 {
                     index = 1;
                 }
@@ -388,8 +388,8 @@ namespace Client.Controls
         {
             get
             {
-                bool hasCust = (Gateway != null);
-                return hasCust;
+                bool hasGateway = (Gateway != null);
+                return hasGateway;
             }
         }
 
@@ -400,8 +400,8 @@ namespace Client.Controls
         {
             get
             {
-                bool hasCust = (MainForm != null);
-                return hasCust;
+                bool hasMainForm = (MainForm != null);
+                return hasMainForm;
             }
         }
 
@@ -412,8 +412,8 @@ namespace Client.Controls
         {
             get
             {
-                bool hasCust = (OpenProject != null);
-                return hasCust;
+                bool hasOpenProject = (OpenProject != null);
+                return hasOpenProject;
             }
         }
 
@@ -424,8 +424,8 @@ namespace Client.Controls
         {
             get
             {
-                bool hasCust = (ParentTaskEditorForm != null);
-                return hasCust;
+                bool hasParentTaskEditorForm = (ParentTaskEditorForm != null);
+                return hasParentTaskEditorForm;
             }
         }
 
@@ -436,8 +436,8 @@ namespace Client.Controls
         {
             get
             {
-                bool hasCust = (SelectedTask != null);
-                return hasCust;
+                bool hasSelectedTask = (SelectedTask != null);
+                return hasSelectedTask;
             }
         }
 
