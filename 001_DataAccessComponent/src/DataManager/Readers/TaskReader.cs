@@ -28,7 +28,7 @@ namespace DataAccessComponent.DataManager.Readers
       int IsCompleteIndex = 5;
       int IsMilestoneIndex = 6;
       int IsReadIndex = 7;
-      int MilestonePercent = 8;
+      int MilestonePercentIndex = 8;
       int ModifiedByIDIndex = 9;
       int ModifiedDateIndex = 10;
       int NotesIndex = 11;
@@ -51,7 +51,7 @@ namespace DataAccessComponent.DataManager.Readers
         task.IsComplete = DataHelper.ParseBoolean( dataRow.ItemArray[IsCompleteIndex], false );
         task.IsMilestone = DataHelper.ParseBoolean( dataRow.ItemArray[IsMilestoneIndex], false );
         task.IsRead = DataHelper.ParseBoolean( dataRow.ItemArray[IsReadIndex], false );
-        task.MilestonePercent = DataHelper.ParseInteger( dataRow.ItemArray[MilestonePercent], 0 );
+        task.MilestonePercent = DataHelper.ParseInteger( dataRow.ItemArray[MilestonePercentIndex], 0 );
         task.ModifiedByID = DataHelper.ParseInteger( dataRow.ItemArray[ModifiedByIDIndex], 0 );
         task.ModifiedDate = DataHelper.ParseDate( dataRow.ItemArray[ModifiedDateIndex] );
         task.Notes = DataHelper.ParseString( dataRow.ItemArray[NotesIndex] );

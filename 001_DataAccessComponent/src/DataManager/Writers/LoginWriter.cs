@@ -19,13 +19,13 @@ namespace DataAccessComponent.DataManager.Writers
     {
         internal static SqlParameter[] CreateLoginNameParameter(string loginName)
         {
-            SqlParameter[] pkParameter = new SqlParameter[1];
+            SqlParameter[] loginNameParameter = new SqlParameter[1];
 
             SqlParameter parameter = new SqlParameter("@LoginName",
                                          loginName);
-            pkParameter[0] = parameter;
+            loginNameParameter[0] = parameter;
 
-            return pkParameter;
+            return loginNameParameter;
         }
 
         /// <summary>

@@ -100,15 +100,15 @@ namespace DataAccessComponent.DataManager.Writers
 		/// </summary>
 		public static InsertProjectStoredProcedure CreateInsertProjectStoredProcedure(Project project)
 		{
-			InsertProjectStoredProcedure updateProc = null;
+			InsertProjectStoredProcedure insertProc = null;
 
 			if (project != null)
 			{
-				updateProc = new InsertProjectStoredProcedure();
-				updateProc.Parameters = CreateInsertParameters(project);
+				insertProc = new InsertProjectStoredProcedure();
+				insertProc.Parameters = CreateInsertParameters(project);
 
 			}
-			return updateProc;
+			return insertProc;
 		}
 
 
