@@ -434,38 +434,38 @@ namespace RalteRel
       String encryptPassword = StringEncryptionPasswordTextBox.Text.ToString();
       String encryptStringResult = StringEncryptionResultTextBox.Text.ToString();
 
-      Boolean btnEnableEncrypyClear;
-      Boolean btnEnableEncrypyCopy;
-      Boolean btnEnableEncryptEncrypy;
+      Boolean btnEnableEncryptClear;
+      Boolean btnEnableEncryptCopy;
+      Boolean btnEnableEncrypt;
 
       if (!(String.IsNullOrEmpty(stringToEncrypt)
         && String.IsNullOrEmpty(encryptPassword))
         || !String.IsNullOrEmpty(encryptStringResult))
       {
-        btnEnableEncrypyClear = true;
+        btnEnableEncryptClear = true;
       }
       else
       {
-        btnEnableEncrypyClear = false;
+        btnEnableEncryptClear = false;
       }
 
       if (!String.IsNullOrEmpty(encryptStringResult))
       {
-        btnEnableEncrypyCopy = true;
+        btnEnableEncryptCopy = true;
       }
       else
       {
-        btnEnableEncrypyCopy = false;
+        btnEnableEncryptCopy = false;
       }
 
       if (!String.IsNullOrEmpty(stringToEncrypt)
         && !String.IsNullOrEmpty(encryptPassword))
       {
-        btnEnableEncryptEncrypy = true;
+        btnEnableEncrypt = true;
       }
       else
       {
-        btnEnableEncryptEncrypy = false;
+        btnEnableEncrypt = false;
       }
 
       #endregion
@@ -477,55 +477,55 @@ namespace RalteRel
       String decryptPassword = StringDecryptionPasswordTextBox.Text.ToString();
       String decryptStringResult = StringDecryptionResultTextBox.Text.ToString();
 
-      Boolean btnEnableDecrypyClear;
-      Boolean btnEnableDecrypyCopy;
-      Boolean btnEnableDecryptEncrypy;
+      Boolean btnEnableDecryptClear;
+      Boolean btnEnableDecryptCopy;
+      Boolean btnEnableDecrypt;
 
       if (!(String.IsNullOrEmpty(stringToDecrypt)
         && String.IsNullOrEmpty(decryptPassword))
         || !String.IsNullOrEmpty(decryptStringResult))
       {
-        btnEnableDecrypyClear = true;
+        btnEnableDecryptClear = true;
       }
       else
       {
-        btnEnableDecrypyClear = false;
+        btnEnableDecryptClear = false;
       }
 
       if (!String.IsNullOrEmpty(decryptStringResult))
       {
-        btnEnableDecrypyCopy = true;
+        btnEnableDecryptCopy = true;
       }
       else
       {
-        btnEnableDecrypyCopy = false;
+        btnEnableDecryptCopy = false;
       }
 
       if (!String.IsNullOrEmpty(stringToDecrypt)
         && !String.IsNullOrEmpty(decryptPassword))
       {
-        btnEnableDecryptEncrypy = true;
+        btnEnableDecrypt = true;
       }
       else
       {
-        btnEnableDecryptEncrypy = false;
+        btnEnableDecrypt = false;
       }
 
       #endregion
 
       #region Encryption UI Enable
 
-      this.EncryptClearButton.Enabled = btnEnableEncrypyClear;
-      this.EncryptCopyButton.Enabled = btnEnableEncrypyCopy;
-      this.EncryptButton.Enabled = btnEnableEncryptEncrypy;
+      this.EncryptClearButton.Enabled = btnEnableEncryptClear;
+      this.EncryptCopyButton.Enabled = btnEnableEncryptCopy;
+      this.EncryptButton.Enabled = btnEnableEncrypt;
 
       #endregion
 
       #region Decryption UI Enable
 
-      this.DecryptClearButton.Enabled = btnEnableDecrypyClear;
-      this.DecryptCopyButton.Enabled = btnEnableDecrypyCopy;
-      this.DecryptButton.Enabled = btnEnableDecryptEncrypy;
+      this.DecryptClearButton.Enabled = btnEnableDecryptClear;
+      this.DecryptCopyButton.Enabled = btnEnableDecryptCopy;
+      this.DecryptButton.Enabled = btnEnableDecrypt;
 
       #endregion
     }

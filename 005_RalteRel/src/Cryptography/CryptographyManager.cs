@@ -44,11 +44,11 @@ namespace RalteRel.Cryptography
       {
         try
         {
-          String k = "<encrypted-key>";
-          String dp = DecryptString(k, password);
+          String encryptedKey = "<encrypted-key>";
+          String decryptedPassword = DecryptString(encryptedKey, password);
 
           MD5CryptoServiceProvider hashMd5 = new MD5CryptoServiceProvider();
-          byte[] key = hashMd5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(dp));
+          byte[] key = hashMd5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(decryptedPassword));
           hashMd5 = null;
 
           TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
@@ -96,11 +96,11 @@ namespace RalteRel.Cryptography
 
       try
       {
-        String k = "<encrypted-key>";
-        String dp = DecryptString(k, password);
+        String encryptedKey = "<encrypted-key>";
+        String decryptedPassword = DecryptString(encryptedKey, password);
 
         MD5CryptoServiceProvider hashMd5 = new MD5CryptoServiceProvider();
-        byte[] key = hashMd5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(dp));
+        byte[] key = hashMd5.ComputeHash(System.Text.Encoding.ASCII.GetBytes(decryptedPassword));
         hashMd5 = null;
 
         TripleDESCryptoServiceProvider tripleDes = new TripleDESCryptoServiceProvider();
