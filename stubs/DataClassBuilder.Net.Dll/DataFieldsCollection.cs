@@ -1,4 +1,4 @@
-// Stand-in for the outside model library DataClassBuilder.Net.Dll: only the members 006_JalroRo uses.
+// Stand-in for the outside model library DataClassBuilder.Net.Dll: only the members JalroRo uses.
 using System.Collections;
 
 namespace DataClassBuilder.Net.Dll
